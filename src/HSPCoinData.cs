@@ -234,3 +234,34 @@ public class HSPUseCoinHistoryData
 		return temp;
 	}
 }
+
+// Coin Data
+/// <summary>
+/// The answer of a Japan coin charge, use or balance query
+/// </summary>
+public class HSPCoinData : System.IDisposable
+{
+    /// <summary>
+    /// Handle number that identifies this object on the native side; every getter passes it to
+    /// the plugin.
+    /// </summary>
+    int coinDataNum = 0;
+
+    public HSPCoinData(int coinDataNum)
+    {
+        this.coinDataNum = coinDataNum;
+    }
+
+    /// <summary>
+    /// Releases the native object behind the handle.
+    /// </summary>
+    public void Dispose()
+    {
+        HSPUnityPluginController.hsp_global_releaseObject(this.coinDataNum);
+    }
+
+    public long GetMinusAmt()
+    {
+        return HSPUnityPluginController.hsp_coinData_getMinusAmt(this.coinDataNum);
+    }
+}

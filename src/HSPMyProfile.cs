@@ -33,7 +33,7 @@ public class HSPMyProfile : HSPProfile
 
     public string GetDrametorID()
     {
-        return Util.GetSystemString(HSPUnityPluginController.hsp_myProfile_getDrametorID(myProfileNum));
+        return Util.GetSystemString(HSPUnityPluginController.hsp_myProfile_getHangameID(myProfileNum));
     }
 
     public bool UseAddressBook()

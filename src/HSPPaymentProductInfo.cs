@@ -1,4 +1,3 @@
-#if MAC
 using UnityEngine;
 
 public class HSPPaymentProductInfo : System.IDisposable
@@ -108,4 +107,3 @@ public class HSPPaymentProductInfo : System.IDisposable
 		return list;
 	}
 }
-#endif

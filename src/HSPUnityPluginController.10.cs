@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using EVDANO.Hsp;
-using EVDANO.Hsp.Util;
+using StringBuilder = EVDANO.Hsp.Util.StringBuilder;
 
 // HSP API for Android
 public partial class HSPUnityPluginController : MonoBehaviour {

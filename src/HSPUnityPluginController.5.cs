@@ -6,8 +6,7 @@
 using UnityEngine;
 using EVDANO.Hsp;
 using System.Collections.Generic;
-using NE;
-using EVDANO.Hsp.Util;
+using StringBuilder = EVDANO.Hsp.Util.StringBuilder;
 
 public partial class HSPUnityPluginController : MonoBehaviour {
 

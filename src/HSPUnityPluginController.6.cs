@@ -3,7 +3,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Text;
 using EVDANO.Hsp;
-using EVDANO.Hsp.Util;
+using StringBuilder = EVDANO.Hsp.Util.StringBuilder;
 
 /// <summary>
 /// Native(Android/iOS)からUnity呼びだされる関数

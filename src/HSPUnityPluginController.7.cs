@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using EVDANO.Hsp;
-using EVDANO.Hsp.Util;
+using StringBuilder = EVDANO.Hsp.Util.StringBuilder;
 
 public partial class HSPUnityPluginController : MonoBehaviour {
     /// <summary>

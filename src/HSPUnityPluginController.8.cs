@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using EVDANO.Hsp;
-using EVDANO.Hsp.Util;
+using StringBuilder = EVDANO.Hsp.Util.StringBuilder;
 
 /**
  * This is a MonoBehaviour

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 
 using EVDANO.Hsp;
-using EVDANO.Hsp.Util;
+using StringBuilder = EVDANO.Hsp.Util.StringBuilder;
 
 public partial class HSPUnityPluginController : MonoBehaviour {
 

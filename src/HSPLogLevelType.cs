@@ -1,0 +1,10 @@
+/// <summary>
+/// Log level of the SDK
+/// </summary>
+public enum HSPLogLevelType
+{
+    NONE,
+    LOW,
+    MIDDLE,
+    HIGH
+}
