@@ -1,5 +1,6 @@
 // Stand-in for the Java side (see HSPUnityPluginActivity.cs): the SDK instance and the session.
 using System;
+using System.Collections.Generic;
 
 namespace com.hangame.hsp.unityPlugin
 {
@@ -14,6 +15,8 @@ namespace com.hangame.hsp.unityPlugin
         static HSPCore.HSPState state = HSPCore.HSPState.HSP_STATE_INIT;
         static HSPCore.HSPLoginType loginType = HSPCore.HSPLoginType.UNKNOWN;
         static string accessToken;
+        /// <summary>Every sign-in: the member number and when.</summary>
+        static readonly List<KeyValuePair<long, DateTime>> signIns = new List<KeyValuePair<long, DateTime>>();
 
         static bool IsSignedIn()
         {
@@ -56,6 +59,7 @@ namespace com.hangame.hsp.unityPlugin
             accessToken = Guid.NewGuid().ToString("N");
             state = HSPCore.HSPState.HSP_STATE_ONLINE;
             loginType = type;
+            signIns.Add(new KeyValuePair<long, DateTime>(memberNo, DateTime.UtcNow));
             Send("hsp_core_addAfterLoginListener_onAfterLogin");
             Send("hsp_core_login_onLogin", handlerNum, Success(), true);
         }
