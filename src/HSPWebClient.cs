@@ -13,4 +13,22 @@ public class HSPWebClient
     {
         void OnResult(string webUrl, HSPResult result);
     }
+
+    /// <summary>
+    /// Whether the web client handles this URI
+    /// </summary>
+    public static bool IsSupportedURI(string url)
+    {
+        return HSPUnityPluginController.hsp_webClient_isSupportedURI(url);
+    }
+
+    /// <summary>
+    /// Processes the URL; the processed URL and the result come through the callback
+    /// </summary>
+    public static void Process(string url, HSPWebClientCB callback)
+    {
+        HSPLog.Debug(string.Format("Process. URL : [{0}]", url));
+        int callbackNum = HSPCallbackHandler.RegisterCallback(callback);
+        HSPUnityPluginController.hsp_webClient_process(url, callbackNum);
+    }
 }
