@@ -27,6 +27,11 @@ namespace com.hangame.hsp.unityPlugin
         /// <summary>The launching server is this machine unless a game sets another address.</summary>
         public static void hsp_configuration_setAddressLaunching(string value) { settings["addressLaunching"] = value; }
         public static string hsp_configuration_getAddressLaunching() { return Setting("addressLaunching", "localhost"); }
+        /// <summary>A URL on the launching address; null for an empty path (an unknown name).</summary>
+        static string ConfigurationUrlOf(string path)
+        {
+            return string.IsNullOrEmpty(path) ? null : "http://" + hsp_configuration_getAddressLaunching() + "/" + path;
+        }
         public static void hsp_configuration_setLncRefreshTimeInterval(long value) { settings["lncRefreshTimeInterval"] = value; }
         public static long hsp_configuration_getLncRefreshTimeInterval() { return Setting("lncRefreshTimeInterval", 3600000L); }
         public static void hsp_configuration_setDebugLevel(string value) { settings["debugLevel"] = value; }

@@ -1,6 +1,9 @@
-// Stand-in for the Java side (see HSPUnityPluginActivity.cs): the SDK instance and the session.
+// Stand-in for the Java side (see HSPUnityPluginActivity.cs): the SDK instance and the session,
+// the account calls (reset, withdraw, mapping, guest member number), the server clock and the
+// before/after events of login, logout, reset and mapping.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace com.hangame.hsp.unityPlugin
 {
@@ -72,12 +75,101 @@ namespace com.hangame.hsp.unityPlugin
                 return;
             }
             Send("hsp_core_addBeforeLogoutListener_onBeforeLogout");
+            CoreSignOut();
+            Send("hsp_core_addAfterLogoutListener_onAfterLogout");
+            Send("hsp_core_logout_onLogout", handlerNum, Success());
+        }
+
+        /// <summary>Ends the session; the member stays the device's member for the next login.</summary>
+        static void CoreSignOut()
+        {
             ticket = null;
             accessToken = null;
             state = HSPCore.HSPState.HSP_STATE_OFFLINE;
             loginType = HSPCore.HSPLoginType.UNKNOWN;
-            Send("hsp_core_addAfterLogoutListener_onAfterLogout");
-            Send("hsp_core_logout_onLogout", handlerNum, Success());
+        }
+
+        /// <summary>The session goes on under a new member number, as a new sign-in.</summary>
+        static void CoreNewMember()
+        {
+            memberNo = ++lastMemberNo;
+            signIns.Add(new KeyValuePair<long, DateTime>(memberNo, DateTime.UtcNow));
+        }
+
+        /// <summary>The account starts over: a new member number, between the before and after reset events.</summary>
+        public static void hsp_core_resetAccount(int handlerNum)
+        {
+            int result = SignedInResult();
+            if (IsSignedIn())
+            {
+                Send("hsp_core_addBeforeResetAccountListener_onBeforeResetAccount");
+                CoreNewMember();
+                Send("hsp_core_addAfterResetAccountListener_onAfterResetAccount");
+            }
+            Send("hsp_core_resetAccount_onAccountReset", handlerNum, result);
+        }
+
+        /// <summary>The member leaves: the session ends and the next login makes a new member.</summary>
+        public static void hsp_core_withdrawAccount(int handlerNum)
+        {
+            int result = SignedInResult();
+            if (IsSignedIn())
+            {
+                CoreSignOut();
+                memberNo = 0;
+            }
+            Send("hsp_core_withdrawAccount_onAccountWithdraw", handlerNum, result);
+        }
+
+        public static void hsp_core_requestMappingToAccount(int handlerNum)
+        {
+            CoreMapping("hsp_core_requestMappingToAccount_onIdpIDMap", handlerNum);
+        }
+
+        public static void hsp_core_requestMappingToAccountByType(int mappingType, int handlerNum)
+        {
+            CoreMapping("hsp_core_requestMappingToAccount_onIdpIDMap", handlerNum);
+        }
+
+        /// <summary>Answers with the member number held before the mapping.</summary>
+        public static void hsp_core_requestMappingToAccountByType(int mappingType, bool overwrite, int handlerNum)
+        {
+            CoreMapping("hsp_core_requestMappingToAccountByTypeOverwrite_onIdpIDMap", handlerNum, memberNo);
+        }
+
+        /// <summary>Maps the signed-in member between the before and after mapping events; the lead fields precede the result.</summary>
+        static void CoreMapping(string handler, int handlerNum, params object[] lead)
+        {
+            int result = SignedInResult();
+            if (IsSignedIn())
+            {
+                Send("hsp_core_addBeforeMappingToAccountListener_onBeforeMappingToAccount");
+                Send("hsp_core_addAfterMappingToAccountListener_onAfterMappingToAccount");
+            }
+            Send(handler, handlerNum, lead, result);
+        }
+
+        /// <summary>The time now in UTC as yyyyMMddHHmmss (sent before login too, with the failure).</summary>
+        public static void hsp_core_requestServerUTC(int handlerNum)
+        {
+            Send("hsp_core_requestServerUTC_onServerUTCReceive", handlerNum,
+                DateTime.UtcNow.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture), SignedInResult());
+        }
+
+        public static void hsp_core_requestChangeGuestMemberNo(int handlerNum)
+        {
+            int result = SignedInResult();
+            if (IsSignedIn())
+            {
+                CoreNewMember();
+            }
+            Send("hsp_core_requestChangeGuestMemberNo_onChangeGuestMemberNoReceive", handlerNum, result);
+        }
+
+        /// <summary>The service properties are one object of the SDK instance.</summary>
+        public static int hsp_core_getServiceProperties()
+        {
+            return 0;
         }
 
         public static void hsp_core_suspend(int handlerNum)

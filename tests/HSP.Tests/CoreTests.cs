@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using EVDANO.Hsp;
 using UnityEngine;
 using Xunit;
@@ -66,6 +68,131 @@ namespace HSP.Tests
             Assert.False(HSPCore.CreateInstance(1, "OTHER", "9.9"));
             Assert.True(HSPCore.CreateInstance());
             Assert.NotEqual("OTHER", HSPCore.GetInstance().GetGameID());
+        }
+
+        [Fact]
+        public void ResetAndChangeOfGuestMemberNoGiveTheSessionNewMemberNumbers()
+        {
+            HSPCore core = Sdk.Start();
+            long first = core.GetMemberNo();
+            core.ResetAccount(Sdk.Callback<HSPCore.HSPResetAccountCB>(out Answer reset));
+            long second = core.GetMemberNo();
+            core.RequestChangeGuestMemberNo(Sdk.Callback<HSPCore.HSPRequestChangeGuestMemberNoCB>(out Answer change));
+
+            Assert.True(reset.Result.IsSuccess());
+            Assert.True(change.Result.IsSuccess());
+            Assert.NotEqual(first, second);
+            Assert.NotEqual(second, core.GetMemberNo());
+            Assert.Equal(HSPCore.HSPState.HSP_STATE_ONLINE, core.GetState());
+        }
+
+        [Fact]
+        public void EachMappingOverloadAnswersItsCallbackAndTheOverwriteOneThePreviousMemberNo()
+        {
+            HSPCore core = Sdk.Start();
+            long member = core.GetMemberNo();
+            core.RequestMappingToAccount(Sdk.Callback<HSPCore.HSPRequestMappingToAccountCB>(out Answer plain));
+            core.RequestMappingToAccount(HSPCore.HSPMappingType.EMAIL, Sdk.Callback<HSPCore.HSPRequestMappingToAccountCB>(out Answer byType));
+            core.RequestMappingToAccount(HSPCore.HSPMappingType.FACEBOOK, true, Sdk.Callback<HSPCore.HSPReMappingAndMemberNoCB>(out Answer overwrite));
+
+            Assert.True(plain.Result.IsSuccess());
+            Assert.True(byType.Result.IsSuccess());
+            Assert.True(overwrite.Result.IsSuccess());
+            Assert.Equal(member, overwrite.Arg<long>(1));
+        }
+
+        [Fact]
+        public void WithdrawEndsTheSessionAndAccountCallsAfterItAnswerNotLogin()
+        {
+            HSPCore core = Sdk.Start();
+            core.WithdrawAccount(Sdk.Callback<HSPCore.HSPWithdrawAccountCB>(out Answer withdraw));
+            Assert.True(withdraw.Result.IsSuccess());
+            Assert.Equal(HSPCore.HSPState.HSP_STATE_OFFLINE, core.GetState());
+            Assert.Equal(0, core.GetMemberNo());
+
+            core.ResetAccount(Sdk.Callback<HSPCore.HSPResetAccountCB>(out Answer reset));
+            core.WithdrawAccount(Sdk.Callback<HSPCore.HSPWithdrawAccountCB>(out Answer again));
+            core.RequestMappingToAccount(HSPCore.HSPMappingType.BAND, false, Sdk.Callback<HSPCore.HSPReMappingAndMemberNoCB>(out Answer map));
+            core.RequestChangeGuestMemberNo(Sdk.Callback<HSPCore.HSPRequestChangeGuestMemberNoCB>(out Answer change));
+            core.RequestServerUTC(Sdk.Callback<HSPCore.HSPRequestServerUTCCB>(out Answer utc));
+
+            foreach (Answer answer in new[] { reset, again, map, change, utc })
+            {
+                Assert.Equal(HSPResult.HSPResultCode.HSP_RESULT_CODE_NOT_LOGIN, answer.Result.GetCode());
+            }
+            Assert.Equal(0, core.GetMemberNo());
+        }
+
+        [Fact]
+        public void ServerUTCArrivesAsTheTimeNow()
+        {
+            HSPCore core = Sdk.Start();
+            DateTime before = DateTime.UtcNow.AddSeconds(-1);
+            core.RequestServerUTC(Sdk.Callback<HSPCore.HSPRequestServerUTCCB>(out Answer utc));
+
+            Assert.True(utc.Result.IsSuccess());
+            Assert.InRange(utc.Arg<DateTime>(0), before, DateTime.UtcNow);
+        }
+
+        [Fact]
+        public void ListenersHearTheBeforeAndAfterEventsUntilRemoved()
+        {
+            HSPCore core = Sdk.Start();
+            Events events = new Events();
+            events.Listen(core, true);
+            core.Logout(Sdk.Callback<HSPCore.HSPLogoutCB>(out _));
+            core.Login(false, Sdk.Callback<HSPCore.HSPLoginCB>(out _));
+            core.ResetAccount(Sdk.Callback<HSPCore.HSPResetAccountCB>(out _));
+            core.RequestMappingToAccount(Sdk.Callback<HSPCore.HSPRequestMappingToAccountCB>(out _));
+            events.Listen(core, false);
+            core.ResetAccount(Sdk.Callback<HSPCore.HSPResetAccountCB>(out _));
+            core.RequestMappingToAccount(Sdk.Callback<HSPCore.HSPRequestMappingToAccountCB>(out _));
+            core.Logout(Sdk.Callback<HSPCore.HSPLogoutCB>(out _));
+
+            Assert.Equal(new[] { "BeforeLogout", "AfterLogout", "BeforeLogin", "AfterLogin", "BeforeResetAccount",
+                "AfterResetAccount", "BeforeMappingToAccount", "AfterMappingToAccount" }, events.Heard);
+        }
+
+        /// <summary>Hears the eight before/after events of the session.</summary>
+        class Events : HSPCore.HSPBeforeLoginListener, HSPCore.HSPAfterLoginListener, HSPCore.HSPBeforeLogoutListener,
+            HSPCore.HSPAfterLogoutListener, HSPCore.HSPBeforeResetAccountListener, HSPCore.HSPAfterResetAccountListener,
+            HSPCore.HSPBeforeMappingToAccountListener, HSPCore.HSPAfterMappingToAccountListener
+        {
+            public readonly List<string> Heard = new List<string>();
+
+            public void OnBeforeLogin() { Heard.Add("BeforeLogin"); }
+            public void OnAfterLogin() { Heard.Add("AfterLogin"); }
+            public void OnBeforeLogout() { Heard.Add("BeforeLogout"); }
+            public void OnAfterLogout() { Heard.Add("AfterLogout"); }
+            public void OnBeforeResetAccount() { Heard.Add("BeforeResetAccount"); }
+            public void OnAfterResetAccount() { Heard.Add("AfterResetAccount"); }
+            public void OnBeforeMappingToAccount() { Heard.Add("BeforeMappingToAccount"); }
+            public void OnAfterMappingToAccount() { Heard.Add("AfterMappingToAccount"); }
+
+            /// <summary>Adds this listener for all eight events, or removes it.</summary>
+            public void Listen(HSPCore core, bool add)
+            {
+                if (add)
+                {
+                    core.AddBeforeLoginListener(this);
+                    core.AddAfterLoginListener(this);
+                    core.AddBeforeLogoutListener(this);
+                    core.AddAfterLogoutListener(this);
+                    core.AddBeforeResetAccountListener(this);
+                    core.AddAfterResetAccountListener(this);
+                    core.AddBeforeMappingToAccountListener(this);
+                    core.AddAfterMappingToAccountListener(this);
+                    return;
+                }
+                core.RemoveBeforeLoginListener(this);
+                core.RemoveAfterLoginListener(this);
+                core.RemoveBeforeLogoutListener(this);
+                core.RemoveAfterLogoutListener(this);
+                core.RemoveBeforeResetAccountListener(this);
+                core.RemoveAfterResetAccountListener(this);
+                core.RemoveBeforeMappingToAccountListener(this);
+                core.RemoveAfterMappingToAccountListener(this);
+            }
         }
     }
 }
