@@ -25,4 +25,44 @@ public class HSPOAuth20 : IDisposable
     {
         HSPUnityPluginController.hsp_global_releaseObject(this.oAuth20Num);
     }
+
+    /// <summary>
+    /// The service provider of the account (e.g. FACEBOOK).
+    /// </summary>
+    public string GetServiceProvider()
+    {
+        return Util.GetSystemString(HSPUnityPluginController.hsp_oAuth20_getServiceProvider(this.oAuth20Num));
+    }
+
+    /// <summary>
+    /// The consumer key of the application.
+    /// </summary>
+    public string GetConsumerKey()
+    {
+        return Util.GetSystemString(HSPUnityPluginController.hsp_oAuth20_getConsumerKey(this.oAuth20Num));
+    }
+
+    /// <summary>
+    /// The consumer secret of the application.
+    /// </summary>
+    public string GetConsumerSecret()
+    {
+        return Util.GetSystemString(HSPUnityPluginController.hsp_oAuth20_getConsumerSecret(this.oAuth20Num));
+    }
+
+    /// <summary>
+    /// Whether the account has an access token.
+    /// </summary>
+    public bool HasAccessToken()
+    {
+        return HSPUnityPluginController.hsp_oAuth20_hasAccessToken(this.oAuth20Num);
+    }
+
+    /// <summary>
+    /// The access token of the login.
+    /// </summary>
+    public string GetAccessToken()
+    {
+        return Util.GetSystemString(HSPUnityPluginController.hsp_oAuth20_getAccessToken(this.oAuth20Num));
+    }
 }

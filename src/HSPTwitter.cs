@@ -88,11 +88,7 @@ public class HSPTwitter {
     HSPUnityPluginController.hsp_twitter_feedScreenShot( doAuthentication, message, callbackId);
   }
 
-  /// <summary>
-  /// Takes the screenshot callback type, not HSPTwitterFeedImageCB, so callers have to pass an
-  /// HSPTwitterFeedScreenShotCB.
-  /// </summary>
-  public static void FeedImage(bool doAuthentication, String message, String imagePath, HSPTwitterFeedScreenShotCB callback) {
+  public static void FeedImage(bool doAuthentication, String message, String imagePath, HSPTwitterFeedImageCB callback) {
     EVDANO.Hsp.HSPLog.Debug("Feed img", null, null);
     int callbackId = EVDANO.Hsp.HSPCallbackHandler.RegisterCallback(callback);
     HSPUnityPluginController.hsp_twitter_feedImagePath( doAuthentication, message, imagePath, callbackId);
@@ -113,10 +109,7 @@ public class HSPTwitter {
     HSPUnityPluginController.hsp_twitter_feedScreenShotByUI( doAuthentication, message, callbackId);
   }
 
-  /// <summary>
-  /// Likewise takes HSPTwitterFeedScreenShotByUICB instead of HSPTwitterFeedImageByUICB.
-  /// </summary>
-  public static void FeedImageByUI(bool doAuthentication, String message, String imagePath, HSPTwitterFeedScreenShotByUICB callback) {
+  public static void FeedImageByUI(bool doAuthentication, String message, String imagePath, HSPTwitterFeedImageByUICB callback) {
     EVDANO.Hsp.HSPLog.Debug("Feed img by UI", null, null);
     int callbackId = EVDANO.Hsp.HSPCallbackHandler.RegisterCallback(callback);
     HSPUnityPluginController.hsp_twitter_feedImagePathByUI( doAuthentication, message, imagePath, callbackId);
