@@ -32,9 +32,13 @@ public class HSPUiLauncher {
   }
 
   public HSPUiUri GetCurrentView() {
-    // Always wraps whatever number comes back and never returns null, unlike
+    // The native side returns -1 when no view is shown; callers get null then, as from
     // HSPUiFactory.GetUiUri.
-    HSPUiUri uiUri = new HSPUiUri( HSPUnityPluginController.hsp_uiLauncher_getCurrentView() );
+    int uiUriNum = HSPUnityPluginController.hsp_uiLauncher_getCurrentView();
+    if(uiUriNum == -1) {
+      return null;
+    }
+    HSPUiUri uiUri = new HSPUiUri( uiUriNum );
     return uiUri;
   }
 
