@@ -1,3 +1,4 @@
+using EVDANO.Hsp;
 using StringBuilder = EVDANO.Hsp.Util.StringBuilder;
 
 // Charge Coin
@@ -263,5 +264,109 @@ public class HSPCoinData : System.IDisposable
     public long GetMinusAmt()
     {
         return HSPUnityPluginController.hsp_coinData_getMinusAmt(this.coinDataNum);
+    }
+
+    /// <summary>
+    /// The answer as text
+    /// </summary>
+    public override string ToString()
+    {
+        return Util.GetSystemString(HSPUnityPluginController.hsp_coinData_toString(this.coinDataNum));
+    }
+
+    /// <summary>
+    /// Return code
+    /// </summary>
+    public string GetRtnCd()
+    {
+        return Util.GetSystemString(HSPUnityPluginController.hsp_coinData_getRtnCd(this.coinDataNum));
+    }
+
+    /// <summary>
+    /// Pay sequence of the answer
+    /// </summary>
+    public string GetRtnPaySeq()
+    {
+        return Util.GetSystemString(HSPUnityPluginController.hsp_coinData_getRtnPaySeq(this.coinDataNum));
+    }
+
+    /// <summary>
+    /// Amount charged, bucket 1
+    /// </summary>
+    public long GetChrg1Amt()
+    {
+        return HSPUnityPluginController.hsp_coinData_getChrg1Amt(this.coinDataNum);
+    }
+
+    /// <summary>
+    /// Amount charged, bucket 2
+    /// </summary>
+    public long GetChrg2Amt()
+    {
+        return HSPUnityPluginController.hsp_coinData_getChrg2Amt(this.coinDataNum);
+    }
+
+    /// <summary>
+    /// Amount charged, bucket 3
+    /// </summary>
+    public long GetChrg3Amt()
+    {
+        return HSPUnityPluginController.hsp_coinData_getChrg3Amt(this.coinDataNum);
+    }
+
+    /// <summary>
+    /// Amount charged, bucket 4
+    /// </summary>
+    public long GetChrg4Amt()
+    {
+        return HSPUnityPluginController.hsp_coinData_getChrg4Amt(this.coinDataNum);
+    }
+
+    /// <summary>
+    /// Balance, bucket 1
+    /// </summary>
+    public long GetChrg1Bal()
+    {
+        return HSPUnityPluginController.hsp_coinData_getChrg1Bal(this.coinDataNum);
+    }
+
+    /// <summary>
+    /// Balance, bucket 2
+    /// </summary>
+    public long GetChrg2Bal()
+    {
+        return HSPUnityPluginController.hsp_coinData_getChrg2Bal(this.coinDataNum);
+    }
+
+    /// <summary>
+    /// Balance, bucket 3
+    /// </summary>
+    public long GetChrg3Bal()
+    {
+        return HSPUnityPluginController.hsp_coinData_getChrg3Bal(this.coinDataNum);
+    }
+
+    /// <summary>
+    /// Balance, bucket 4
+    /// </summary>
+    public long GetChrg4Bal()
+    {
+        return HSPUnityPluginController.hsp_coinData_getChrg4Bal(this.coinDataNum);
+    }
+
+    /// <summary>
+    /// Minus balance
+    /// </summary>
+    public long GetMinusBal()
+    {
+        return HSPUnityPluginController.hsp_coinData_getMinusBal(this.coinDataNum);
+    }
+
+    /// <summary>
+    /// Reserved
+    /// </summary>
+    public string GetReserved()
+    {
+        return Util.GetSystemString(HSPUnityPluginController.hsp_coinData_getReserved(this.coinDataNum));
     }
 }

@@ -94,6 +94,19 @@ public class HSPPayment
     {
         void onProductInfos(List<StoreProductInfo> storeProductInfoList);
     }
+
+    /// <summary>
+    /// Asks the store for these products; the answer arrives in onProductInfos, one StoreProductInfo
+    /// per product id.
+    /// </summary>
+    public static void requestStoreProductInfos(List<string> productIds, HSPStoreProductInfoCB callback)
+    {
+        EVDANO.Hsp.HSPLog.Debug("Request store product infos");
+
+        int instanceNum = EVDANO.Hsp.HSPCallbackHandler.RegisterCallback(callback);
+
+        HSPUnityPluginController.hsp_payment_requestStoreProductInfos(productIds.ToArray(), instanceNum);
+    }
 }
 
 

@@ -338,6 +338,15 @@ public partial class HSPUnityPluginController : MonoBehaviour
 	}
 	
 	/// <summary>
+	/// The same for the store product infos, answered through
+	/// hsp_payment_requestStoreProductInfos_onProductInfos.
+	/// </summary>
+	public static void hsp_payment_requestStoreProductInfos(String[] productIds, int handlerNum)
+	{
+		_activityClass.CallStatic("hsp_payment_requestStoreProductInfos", productIds, handlerNum);
+	}
+	
+	/// <summary>
 	/// Despite its name, handlerNum is forwarded here the same way the other getters forward their
 	/// index argument. Its meaning is set by the Java side.
 	/// </summary>
