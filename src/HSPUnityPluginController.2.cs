@@ -105,14 +105,8 @@ public static int hsp_detailedProfile_getGender(int detailedProfileNum) { return
 public static string hsp_detailedProfile_getTodayWords(int detailedProfileNum) { return _activityClass.CallStatic<string>("hsp_detailedProfile_getTodayWords",detailedProfileNum); }
 public static bool hsp_detailedProfile_isAgeExposed(int detailedProfileNum) { return _activityClass.CallStatic<bool>("hsp_detailedProfile_isAgeExposed",detailedProfileNum); }
 public static bool hsp_detailedProfile_isGenderExposed(int detailedProfileNum) { return _activityClass.CallStatic<bool>("hsp_detailedProfile_isGenderExposed",detailedProfileNum); }
-/// <summary>
-/// Only detailedProfileNum is forwarded. The type parameter does not reach the Java call.
-/// </summary>
-public static int hsp_detailedProfile_getPunishmentCount(int detailedProfileNum, int type) { return _activityClass.CallStatic<int>("hsp_detailedProfile_getPunishmentCount",detailedProfileNum); }
-/// <summary>
-/// As with the count above, only detailedProfileNum is sent to Java.
-/// </summary>
-public static string hsp_detailedProfile_getPunishmentEndDate(int detailedProfileNum, int type) { return _activityClass.CallStatic<string>("hsp_detailedProfile_getPunishmentEndDate",detailedProfileNum); }
+public static int hsp_detailedProfile_getPunishmentCount(int detailedProfileNum, int type) { return _activityClass.CallStatic<int>("hsp_detailedProfile_getPunishmentCount",detailedProfileNum,type); }
+public static string hsp_detailedProfile_getPunishmentEndDate(int detailedProfileNum, int type) { return _activityClass.CallStatic<string>("hsp_detailedProfile_getPunishmentEndDate",detailedProfileNum,type); }
 /// <summary>
 /// Here code is forwarded along with the profile number, so the Java side gets two int arguments.
 /// </summary>

@@ -277,7 +277,7 @@ public partial class HSPUnityPluginController : MonoBehaviour
 	
 	public static void hsp_myProfile_confirmToExposeOnline(int myProfileNum, bool confirm, int handlerNum)
 	{
-		_activityClass.CallStatic("hsp_myProfile_confirmToExposeOnline", confirm, handlerNum);
+		_activityClass.CallStatic("hsp_myProfile_confirmToExposeOnline", myProfileNum, confirm, handlerNum);
 	}
 	
 	public static void hsp_myProfile_confirmToExposeAge(int myProfileNum, bool confirm, int handlerNum)
