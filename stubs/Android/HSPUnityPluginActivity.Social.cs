@@ -1,0 +1,240 @@
+// Stand-in for the Java side (see HSPUnityPluginActivity.cs): the social graph. It keeps whom each
+// member follows and blocks and the IdP ids it has mapped; other member lists and friends are built
+// from the request.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Code = HSPResult.HSPResultCode;
+
+namespace com.hangame.hsp.unityPlugin
+{
+    public static partial class HSPUnityPluginActivity
+    {
+        /// <summary>A friend on a global IdP, as LoadFriends issues it.</summary>
+        class SocialFriend
+        {
+            public string Id;
+            public string Nickname;
+            public string PhotoUrl;
+        }
+
+        /// <summary>Per member: the members it follows, and the members it blocks, in the order added.</summary>
+        static readonly Dictionary<long, List<long>> socialFollowing = new Dictionary<long, List<long>>();
+        static readonly Dictionary<long, List<long>> socialBlocking = new Dictionary<long, List<long>>();
+        /// <summary>Every IdP id mapped so far and its member number.</summary>
+        static readonly Dictionary<string, long> socialIdpIds = new Dictionary<string, long>();
+        static long socialLastMemberNo = 20000000;
+
+        /// <summary>The signed-in member's list in that table.</summary>
+        static List<long> SocialKept(Dictionary<long, List<long>> table)
+        {
+            List<long> kept;
+            if (!table.TryGetValue(memberNo, out kept))
+            {
+                table[memberNo] = kept = new List<long>();
+            }
+            return kept;
+        }
+
+        /// <summary>Adds the members to the signed-in member's list (once each) and gives them back.</summary>
+        static IEnumerable<long> SocialKeep(Dictionary<long, List<long>> table, long[] members)
+        {
+            List<long> kept = SocialKept(table);
+            foreach (long member in members)
+            {
+                if (!kept.Contains(member))
+                {
+                    kept.Add(member);
+                }
+            }
+            return members;
+        }
+
+        /// <summary>The members from index on, count at most.</summary>
+        static List<long> SocialPage(IEnumerable<long> members, long index, long count)
+        {
+            return members.Skip((int)Math.Clamp(index, 0, int.MaxValue)).Take((int)Math.Clamp(count, 0, int.MaxValue)).ToList();
+        }
+
+        /// <summary>
+        /// Answers a member list: its count, the member numbers from index on (count at most), then
+        /// the result. The list is read only on success; a failure answers an empty list.
+        /// </summary>
+        static void SocialAnswerMembers(string handler, int handlerNum, int result, Func<IEnumerable<long>> members, long index = 0, long count = int.MaxValue)
+        {
+            List<long> page = hsp_result_isSuccess(result) ? SocialPage(members(), index, count) : new List<long>();
+            Send(handler, handlerNum, page.Count, page, result);
+        }
+
+        /// <summary>count member numbers built from the request: seed, then the positions index + 1 on.</summary>
+        static IEnumerable<long> SocialBuilt(long seed, int index, int count)
+        {
+            return Enumerable.Range(Math.Max(index, 0) + 1, Math.Max(count, 0)).Select(i => seed * 1000 + i);
+        }
+
+        /// <summary>Success while signed in, unless one of the given ids or addresses is empty: then a failure of that code.</summary>
+        static int SocialResult(int code, params string[] ids)
+        {
+            return IsSignedIn() && ids.Any(string.IsNullOrEmpty) ? Failure(code, "Empty id or address") : SignedInResult();
+        }
+
+        /// <summary>The member number mapped to an IdP id; an id not seen before gets a new member number.</summary>
+        static long SocialMemberNoOf(string idpId)
+        {
+            long member;
+            if (!socialIdpIds.TryGetValue(idpId, out member))
+            {
+                socialIdpIds[idpId] = member = ++socialLastMemberNo;
+            }
+            return member;
+        }
+
+        /// <summary>The IdP id mapped to a member number; a number not seen before gets "idp" and the number.</summary>
+        static string SocialIdpIdOf(long member)
+        {
+            string idpId = socialIdpIds.FirstOrDefault(p => p.Value == member).Key ?? "idp" + member.ToString(CultureInfo.InvariantCulture);
+            socialIdpIds[idpId] = member;
+            return idpId;
+        }
+
+        public static void hsp_social_followMembers(long[] memberNos, int handlerNum)
+        {
+            SocialAnswerMembers("hsp_social_followMembers_onMembersFollow", handlerNum, SignedInResult(), () => SocialKeep(socialFollowing, memberNos));
+        }
+
+        public static void hsp_social_blockMembers(long[] memberNos, int handlerNum)
+        {
+            SocialAnswerMembers("hsp_social_blockMembers_onMembersBlock", handlerNum, SignedInResult(), () => SocialKeep(socialBlocking, memberNos));
+        }
+
+        public static void hsp_social_unfollowMembers(long[] memberNos, int handlerNum)
+        {
+            if (IsSignedIn())
+            {
+                SocialKept(socialFollowing).RemoveAll(memberNos.Contains);
+            }
+            Send("hsp_social_unfollowMembers_onMembersUnfollow", handlerNum, SignedInResult());
+        }
+
+        public static void hsp_social_unblockMembers(long[] memberNos, int handlerNum)
+        {
+            if (IsSignedIn())
+            {
+                SocialKept(socialBlocking).RemoveAll(memberNos.Contains);
+            }
+            Send("hsp_social_unblockMembers_onMembersUnblock", handlerNum, SignedInResult());
+        }
+
+        public static void hsp_social_queryFollowingMemberCount(int handlerNum)
+        {
+            Send("hsp_social_queryFollowingMemberCount_onMemberCountReceive", handlerNum, IsSignedIn() ? SocialKept(socialFollowing).Count : 0, SignedInResult());
+        }
+
+        public static void hsp_social_queryBlockingMemberCount(int handlerNum)
+        {
+            Send("hsp_social_queryBlockingMemberCount_onMemberCountReceive", handlerNum, IsSignedIn() ? SocialKept(socialBlocking).Count : 0, SignedInResult());
+        }
+
+        public static void hsp_social_queryFollowingMembers(int index, int count, int handlerNum)
+        {
+            SocialAnswerMembers("hsp_social_queryFollowingMembers_onMembersReceive", handlerNum, SignedInResult(), () => SocialKept(socialFollowing), index, count);
+        }
+
+        public static void hsp_social_queryBlockingMembers(int index, int count, int handlerNum)
+        {
+            SocialAnswerMembers("hsp_social_queryBlockingMembers_onMembersReceive", handlerNum, SignedInResult(), () => SocialKept(socialBlocking), index, count);
+        }
+
+        public static void hsp_social_queryFollowers(int index, int count, int handlerNum)
+        {
+            SocialAnswerMembers("hsp_social_queryFollowers_onMembersReceive", handlerNum, SignedInResult(), () => SocialBuilt(memberNo, index, count));
+        }
+
+        public static void hsp_social_queryMembersRecommended(int gameNo, int index, int count, int handlerNum)
+        {
+            SocialAnswerMembers("hsp_social_queryMembersRecommended_onMembersReceive", handlerNum, SignedInResult(), () => SocialBuilt(gameNo, index, count));
+        }
+
+        /// <summary>The members found are built from the nickname's characters; an empty nickname answers a failure.</summary>
+        public static void hsp_social_queryMembersWithNickname(string nickname, int index, int count, int handlerNum)
+        {
+            SocialAnswerMembers("hsp_social_queryMembersWithNickname_onMembersReceive", handlerNum, SocialResult(Code.HSP_RESULT_CODE_INVALID_PARAMETER, nickname),
+                () => SocialBuilt(nickname.Aggregate(0L, (seed, c) => (seed * 31 + c) % 1000000), index, count));
+        }
+
+        public static void hsp_social_queryMembersPlayedGame(int gameNo, int index, int count, int handlerNum)
+        {
+            SocialAnswerMembers("hsp_social_queryMembersPlayedGame_onMembersReceive", handlerNum, SignedInResult(), () => SocialBuilt(gameNo, index, count));
+        }
+
+        public static void hsp_social_queryFollowingMembersPlayedGame(int gameNo, int index, int count, int handlerNum)
+        {
+            SocialAnswerMembers("hsp_social_queryFollowingMembersPlayedGame_onMembersReceive", handlerNum, SignedInResult(), () => SocialBuilt(gameNo, index, count));
+        }
+
+        /// <summary>A page of the followed members, then their IdP ids in the same order.</summary>
+        public static void hsp_social_queryFollowingMemberIDs(int idpCode, int index, int count, int handlerNum)
+        {
+            List<long> page = IsSignedIn() ? SocialPage(SocialKept(socialFollowing), index, count) : new List<long>();
+            Send("hsp_social_queryFollowingMemberIDs_onMemberIDsReceive", handlerNum, page.Count, page, page.Count, page.Select(SocialIdpIdOf).ToList(), SignedInResult());
+        }
+
+        public static void hsp_social_sendRecommendingSMS(string senderPhoneNo, string receiverPhoneNo, string receiverName, int handlerNum)
+        {
+            Send("hsp_social_sendRecommendingSMS_onSMSSend", handlerNum, SocialResult(Code.HSP_RESULT_CODE_INVALID_PHONENUMBER, senderPhoneNo, receiverPhoneNo));
+        }
+
+        public static void hsp_social_sendRecommendingEmail(string senderEmail, string receiverEmail, int handlerNum)
+        {
+            Send("hsp_social_sendRecommendingEmail_onEmailSend", handlerNum, SocialResult(Code.HSP_RESULT_CODE_INVALID_PARAMETER, senderEmail, receiverEmail));
+        }
+
+        /// <summary>Each IdP id asked for (once) and its member number; an empty id answers a failure.</summary>
+        public static void hsp_social_queryHSPMemberNos(string[] idpIds, int handlerNum)
+        {
+            int result = SocialResult(Code.HSP_RESULT_CODE_INVALID_PARAMETER, idpIds);
+            List<string> ids = hsp_result_isSuccess(result) ? idpIds.Distinct().ToList() : new List<string>();
+            Send("hsp_social_queryHSPMemberNos_onHSPMemberNosReceive", handlerNum, ids.Count, ids.Select(id => new object[] { id, SocialMemberNoOf(id) }).ToList(), result);
+        }
+
+        /// <summary>Each member number asked for (once) and its IdP id.</summary>
+        public static void hsp_social_queryIdpIds(long[] memberNos, int handlerNum)
+        {
+            List<long> members = IsSignedIn() ? memberNos.Distinct().ToList() : new List<long>();
+            Send("hsp_social_queryIdpIds_onOauthIDsReceive", handlerNum, members.Count, members.Select(m => new object[] { m, SocialIdpIdOf(m) }).ToList(), SignedInResult());
+        }
+
+        /// <summary>count friends on that IdP, built from the IdP and their positions from index on.</summary>
+        public static void hsp_social_loadFriends(int globalIdpNum, int index, int count, int handlerNum)
+        {
+            List<int> friends = !IsSignedIn() ? new List<int>() : Enumerable.Range(Math.Max(index, 0) + 1, Math.Max(count, 0)).Select(i =>
+            {
+                string id = string.Format(CultureInfo.InvariantCulture, "{0}-{1}", (HSPSocial.GlobalIdp)globalIdpNum, i);
+                return Issue(new SocialFriend { Id = id, Nickname = "Friend " + i, PhotoUrl = "http://" + hsp_configuration_getAddressLaunching() + "/photo/" + id + ".png" });
+            }).ToList();
+            Send("hsp_social_loadFriends_onCompletion", handlerNum, friends.Count, friends, SignedInResult());
+        }
+
+        public static string hsp_social_getSocialId(int socialFriendProfileNum)
+        {
+            return Get<SocialFriend>(socialFriendProfileNum)?.Id;
+        }
+
+        public static string hsp_social_getSocialNickname(int socialFriendProfileNum)
+        {
+            return Get<SocialFriend>(socialFriendProfileNum)?.Nickname;
+        }
+
+        public static string hsp_social_getSocialPhotoUrl(int socialFriendProfileNum)
+        {
+            return Get<SocialFriend>(socialFriendProfileNum)?.PhotoUrl;
+        }
+
+        public static string hsp_social_toString(int socialFriendProfileNum)
+        {
+            SocialFriend friend = Get<SocialFriend>(socialFriendProfileNum);
+            return friend == null ? null : string.Format("[SocialFriendProfile] {0} {1} {2}", friend.Id, friend.Nickname, friend.PhotoUrl);
+        }
+    }
+}
