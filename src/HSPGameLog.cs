@@ -33,4 +33,49 @@ public class HSPGameLog : IDisposable
     {
         HSPUnityPluginController.hsp_global_releaseObject(this.gameLogNum);
     }
+
+    /// <summary>
+    /// Load game logs: the member's play log of each game
+    /// </summary>
+    /// <param name="gameNos">[IN] Game nos</param>
+    /// <param name="memberNo">[IN] Member no</param>
+    /// <param name="callback">[IN] Load game logs callback</param>
+    public static void LoadGameLogs(List<int> gameNos, long memberNo, HSPLoadGameLogsCB callback)
+    {
+        HSPLog.Debug(string.Format("Load game logs. Member no : [{0}]", memberNo));
+        int callbackNum = HSPCallbackHandler.RegisterCallback(callback);
+        HSPUnityPluginController.hsp_gameLog_loadGameLogs(gameNos.ToArray(), memberNo, callbackNum);
+    }
+
+    /// <summary>
+    /// To print game log info
+    /// </summary>
+    public override String ToString()
+    {
+        return Util.GetSystemString(HSPUnityPluginController.hsp_gameLog_toString(this.gameLogNum));
+    }
+
+    /// <summary>
+    /// Acquires the game no
+    /// </summary>
+    public int GetGameNo()
+    {
+        return HSPUnityPluginController.hsp_gameLog_getGameNo(this.gameLogNum);
+    }
+
+    /// <summary>
+    /// Acquires the date the game was first played (yyyyMMddHHmmss)
+    /// </summary>
+    public String GetFirstPlayedDate()
+    {
+        return Util.GetSystemString(HSPUnityPluginController.hsp_gameLog_getFirstPlayedDate(this.gameLogNum));
+    }
+
+    /// <summary>
+    /// Acquires the date the game was last played (yyyyMMddHHmmss)
+    /// </summary>
+    public String GetLastPlayedDate()
+    {
+        return Util.GetSystemString(HSPUnityPluginController.hsp_gameLog_getLastPlayedDate(this.gameLogNum));
+    }
 }
