@@ -39,8 +39,7 @@ namespace com.hangame.hsp.unityPlugin
         static string AchievementIconURL(int achievementNum, string icon)
         {
             AchievementItem item = Get<AchievementItem>(achievementNum);
-            return item == null ? null : string.Format("http://{0}/achievement/{1}/{2}.png",
-                hsp_configuration_getAddressLaunching(), Uri.EscapeDataString(item.Id), icon);
+            return item == null ? null : ConfigurationUrlOf(string.Format("achievement/{0}/{1}.png", Uri.EscapeDataString(item.Id), icon));
         }
 
         public static void hsp_achievement_reportAchievement(string achievementID, int handlerNum)

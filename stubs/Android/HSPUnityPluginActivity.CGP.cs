@@ -28,7 +28,7 @@ namespace com.hangame.hsp.unityPlugin
 
             public string Url(string page)
             {
-                return string.Format("http://{0}/cgp/promotion/{1}/{2}", hsp_configuration_getAddressLaunching(), Id, page);
+                return ConfigurationUrlOf(string.Format("cgp/promotion/{0}/{1}", Id, page));
             }
 
             public override string ToString()

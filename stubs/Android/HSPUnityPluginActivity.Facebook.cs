@@ -82,7 +82,7 @@ namespace com.hangame.hsp.unityPlugin
             /// <summary>An address under the configured launching address.</summary>
             public string Url(string id, string file)
             {
-                return "http://" + hsp_configuration_getAddressLaunching() + "/" + Name + "/" + id + "/" + file;
+                return ConfigurationUrlOf(Name + "/" + id + "/" + file);
             }
 
             public void SendUserName(string idCode, int handlerNum)

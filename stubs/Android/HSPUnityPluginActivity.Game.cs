@@ -27,7 +27,7 @@ namespace com.hangame.hsp.unityPlugin
         static string GameURL(int gameNum, string page)
         {
             GameItem game = Get<GameItem>(gameNum);
-            return game == null ? null : string.Format("http://{0}/game/{1}/{2}", hsp_configuration_getAddressLaunching(), game.No, page);
+            return game == null ? null : ConfigurationUrlOf(string.Format("game/{0}/{1}", game.No, page));
         }
 
         /// <summary>The page of count games from index (0: the first) of the catalogue.</summary>

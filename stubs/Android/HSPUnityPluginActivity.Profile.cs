@@ -89,7 +89,7 @@ namespace com.hangame.hsp.unityPlugin
         {
             ProfileRecord profile;
             return profiles.TryGetValue(member, out profile) && profile.ImageDeleted ? null
-                : string.Format("http://{0}/profile/{1}/{2}", hsp_configuration_getAddressLaunching(), member, isThumbnail ? "thumbnail" : "image");
+                : ConfigurationUrlOf(string.Format("profile/{0}/{1}", member, isThumbnail ? "thumbnail" : "image"));
         }
 
         static KeyValuePair<int, DateTime> ProfilePunishment(ProfileRecord profile, int type)

@@ -211,7 +211,7 @@ namespace com.hangame.hsp.unityPlugin
             List<int> friends = !IsSignedIn() ? new List<int>() : Enumerable.Range(Math.Max(index, 0) + 1, Math.Max(count, 0)).Select(i =>
             {
                 string id = string.Format(CultureInfo.InvariantCulture, "{0}-{1}", (HSPSocial.GlobalIdp)globalIdpNum, i);
-                return Issue(new SocialFriend { Id = id, Nickname = "Friend " + i, PhotoUrl = "http://" + hsp_configuration_getAddressLaunching() + "/photo/" + id + ".png" });
+                return Issue(new SocialFriend { Id = id, Nickname = "Friend " + i, PhotoUrl = ConfigurationUrlOf("photo/" + id + ".png") });
             }).ToList();
             Send("hsp_social_loadFriends_onCompletion", handlerNum, friends.Count, friends, SignedInResult());
         }
