@@ -32,13 +32,9 @@ public class HSPUiLauncher {
   }
 
   public HSPUiUri GetCurrentView() {
-    // The native side returns -1 when no view is shown; callers get null then, as from
+    // Always wraps whatever number comes back and never returns null, unlike
     // HSPUiFactory.GetUiUri.
-    int uiUriNum = HSPUnityPluginController.hsp_uiLauncher_getCurrentView();
-    if(uiUriNum == -1) {
-      return null;
-    }
-    HSPUiUri uiUri = new HSPUiUri( uiUriNum );
+    HSPUiUri uiUri = new HSPUiUri( HSPUnityPluginController.hsp_uiLauncher_getCurrentView() );
     return uiUri;
   }
 

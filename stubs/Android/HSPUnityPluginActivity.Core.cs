@@ -20,6 +20,27 @@ namespace com.hangame.hsp.unityPlugin
         static string accessToken;
         /// <summary>Every sign-in: the member number and when.</summary>
         static readonly List<KeyValuePair<long, DateTime>> signIns = new List<KeyValuePair<long, DateTime>>();
+        /// <summary>The before-events being delivered now.</summary>
+        static readonly HashSet<string> beforeEventsSending = new HashSet<string>();
+
+        /// <summary>
+        /// Sends a before-event, except to a call that its listener makes while it is delivered (as
+        /// the listeners' summaries ask): that call goes on without it.
+        /// </summary>
+        static void SendBefore(string handler)
+        {
+            if (beforeEventsSending.Add(handler))
+            {
+                try
+                {
+                    Send(handler);
+                }
+                finally
+                {
+                    beforeEventsSending.Remove(handler);
+                }
+            }
+        }
 
         static bool IsSignedIn()
         {
@@ -53,7 +74,7 @@ namespace com.hangame.hsp.unityPlugin
         /// <summary>Signs the device's member in (a new member number on the first sign-in), with a new ticket.</summary>
         static void Login(HSPCore.HSPLoginType type, int handlerNum)
         {
-            Send("hsp_core_addBeforeLoginListener_onBeforeLogin");
+            SendBefore("hsp_core_addBeforeLoginListener_onBeforeLogin");
             if (memberNo == 0)
             {
                 memberNo = ++lastMemberNo;
@@ -74,7 +95,7 @@ namespace com.hangame.hsp.unityPlugin
                 Send("hsp_core_logout_onLogout", handlerNum, SignedInResult());
                 return;
             }
-            Send("hsp_core_addBeforeLogoutListener_onBeforeLogout");
+            SendBefore("hsp_core_addBeforeLogoutListener_onBeforeLogout");
             CoreSignOut();
             Send("hsp_core_addAfterLogoutListener_onAfterLogout");
             Send("hsp_core_logout_onLogout", handlerNum, Success());
@@ -102,7 +123,7 @@ namespace com.hangame.hsp.unityPlugin
             int result = SignedInResult();
             if (IsSignedIn())
             {
-                Send("hsp_core_addBeforeResetAccountListener_onBeforeResetAccount");
+                SendBefore("hsp_core_addBeforeResetAccountListener_onBeforeResetAccount");
                 CoreNewMember();
                 Send("hsp_core_addAfterResetAccountListener_onAfterResetAccount");
             }
@@ -143,7 +164,7 @@ namespace com.hangame.hsp.unityPlugin
             int result = SignedInResult();
             if (IsSignedIn())
             {
-                Send("hsp_core_addBeforeMappingToAccountListener_onBeforeMappingToAccount");
+                SendBefore("hsp_core_addBeforeMappingToAccountListener_onBeforeMappingToAccount");
                 Send("hsp_core_addAfterMappingToAccountListener_onAfterMappingToAccount");
             }
             Send(handler, handlerNum, lead, result);

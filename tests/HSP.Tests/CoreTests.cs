@@ -153,6 +153,49 @@ namespace HSP.Tests
                 "AfterResetAccount", "BeforeMappingToAccount", "AfterMappingToAccount" }, events.Heard);
         }
 
+        [Fact]
+        public void ABeforeListenerMakesTheRequestAgainAsDocumentedAndBothCallsAreAnswered()
+        {
+            HSPCore core = Sdk.Start();
+            Reentering listener = new Reentering { Core = core };
+            core.AddBeforeLogoutListener(listener);
+            core.AddBeforeLoginListener(listener);
+            core.AddBeforeResetAccountListener(listener);
+            core.AddBeforeMappingToAccountListener(listener);
+            try
+            {
+                core.Logout(Sdk.Callback<HSPCore.HSPLogoutCB>(out Answer logout));
+                core.Login(false, Sdk.Callback<HSPCore.HSPLoginCB>(out Answer login));
+                core.ResetAccount(Sdk.Callback<HSPCore.HSPResetAccountCB>(out Answer reset));
+                core.RequestMappingToAccount(Sdk.Callback<HSPCore.HSPRequestMappingToAccountCB>(out Answer mapping));
+
+                Assert.True(logout.Result.IsSuccess() && login.Result.IsSuccess() && reset.Result.IsSuccess() && mapping.Result.IsSuccess());
+                Assert.Equal(4, listener.Inner.Count);
+                Assert.All(listener.Inner, inner => Assert.Single(inner.Calls));
+                Assert.Equal(HSPCore.HSPState.HSP_STATE_ONLINE, core.GetState());
+            }
+            finally
+            {
+                core.RemoveBeforeLogoutListener(listener);
+                core.RemoveBeforeLoginListener(listener);
+                core.RemoveBeforeResetAccountListener(listener);
+                core.RemoveBeforeMappingToAccountListener(listener);
+            }
+        }
+
+        /// <summary>Makes the request again from each before-listener, as their summaries ask.</summary>
+        class Reentering : HSPCore.HSPBeforeLoginListener, HSPCore.HSPBeforeLogoutListener,
+            HSPCore.HSPBeforeResetAccountListener, HSPCore.HSPBeforeMappingToAccountListener
+        {
+            public HSPCore Core;
+            public readonly List<Answer> Inner = new List<Answer>();
+
+            public void OnBeforeLogin() { Core.Login(false, Sdk.Callback<HSPCore.HSPLoginCB>(out Answer a)); Inner.Add(a); }
+            public void OnBeforeLogout() { Core.Logout(Sdk.Callback<HSPCore.HSPLogoutCB>(out Answer a)); Inner.Add(a); }
+            public void OnBeforeResetAccount() { Core.ResetAccount(Sdk.Callback<HSPCore.HSPResetAccountCB>(out Answer a)); Inner.Add(a); }
+            public void OnBeforeMappingToAccount() { Core.RequestMappingToAccount(Sdk.Callback<HSPCore.HSPRequestMappingToAccountCB>(out Answer a)); Inner.Add(a); }
+        }
+
         /// <summary>Hears the eight before/after events of the session.</summary>
         class Events : HSPCore.HSPBeforeLoginListener, HSPCore.HSPAfterLoginListener, HSPCore.HSPBeforeLogoutListener,
             HSPCore.HSPAfterLogoutListener, HSPCore.HSPBeforeResetAccountListener, HSPCore.HSPAfterResetAccountListener,

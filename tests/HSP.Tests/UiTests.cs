@@ -24,7 +24,7 @@ namespace HSP.Tests
             launcher.CloseAllView();
 
             Assert.False(launcher.IsShow());
-            Assert.Null(launcher.GetCurrentView());
+            Assert.Null(launcher.GetCurrentView().GetAction());
             Assert.Equal("profile?memberNo=1234", profile.ToString());
             Assert.Equal(new[] { "OnShow", "OnShow", "OnHide", "OnClose" }, events.Calls.ConvertAll(c => c.Method));
         }
