@@ -1,7 +1,8 @@
 // Stand-in for the Java side (see HSPUnityPluginActivity.cs): Amigo mates. It keeps, per member, its
 // relation to each other member (proposal, mate, block), whom it follows, and the social points
 // and extra data set for each member, and answers from that. It sets no limits and checks no
-// platform rules (accepting needs no proposal made here); only a proposal to oneself fails.
+// platform rules (accepting needs no proposal made here); only a proposal to oneself fails. Accepting
+// and dismissing change both sides; rejecting removes the proposal received.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -38,8 +39,23 @@ namespace com.hangame.hsp.unityPlugin
         /// <summary>The signed-in member's relation to that opponent (RELATION_NONE when none is kept).</summary>
         static AmigoRelation AmigoRelationTo(long opponent)
         {
-            return amigoRelations.FirstOrDefault(r => r.Member == memberNo && r.Opponent == opponent)
-                ?? new AmigoRelation { Member = memberNo, Opponent = opponent, Code = Relation.RELATION_NONE };
+            return AmigoRelationOf(memberNo, opponent);
+        }
+
+        static AmigoRelation AmigoRelationOf(long member, long opponent)
+        {
+            return amigoRelations.FirstOrDefault(r => r.Member == member && r.Opponent == opponent)
+                ?? new AmigoRelation { Member = member, Opponent = opponent, Code = Relation.RELATION_NONE };
+        }
+
+        /// <summary>Keeps the member's relation to the opponent as that code, from now.</summary>
+        static void AmigoSet(long member, long opponent, Relation to)
+        {
+            amigoRelations.RemoveAll(r => r.Member == member && r.Opponent == opponent);
+            if (to != Relation.RELATION_NONE)
+            {
+                amigoRelations.Add(new AmigoRelation { Member = member, Opponent = opponent, Code = to, RegDate = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) });
+            }
         }
 
         /// <summary>A change of the relation to each opponent: to that code when the kept one is among from, else refused.</summary>
@@ -52,13 +68,33 @@ namespace com.hangame.hsp.unityPlugin
                 {
                     return amigoRefusals[(int)code];
                 }
-                amigoRelations.RemoveAll(r => r.Member == memberNo && r.Opponent == opponent);
-                if (to != Relation.RELATION_NONE)
-                {
-                    amigoRelations.Add(new AmigoRelation { Member = memberNo, Opponent = opponent, Code = to, RegDate = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) });
-                }
+                AmigoSet(memberNo, opponent, to);
                 return Outcome.RESULT_SUCCESS;
             };
+        }
+
+        /// <summary>
+        /// A change that applies to both sides: where the signed-in member's side changes, the
+        /// opponent's side changes to the same code when it holds one of the back codes.
+        /// </summary>
+        static Func<long, Outcome> AmigoMutual(Func<long, Outcome> change, Relation to, params Relation[] back)
+        {
+            return opponent =>
+            {
+                Outcome outcome = change(opponent);
+                if (outcome == Outcome.RESULT_SUCCESS && back.Contains(AmigoRelationOf(opponent, memberNo).Code))
+                {
+                    AmigoSet(opponent, memberNo, to);
+                }
+                return outcome;
+            };
+        }
+
+        /// <summary>Accepting makes mates of both sides (the opponent's proposal, if any, becomes a mate).</summary>
+        static Outcome AmigoAccept(long opponent)
+        {
+            return AmigoMutual(AmigoChange(Relation.RELATION_MATE, Relation.RELATION_NONE, Relation.RELATION_MATE_PROPOSED),
+                Relation.RELATION_MATE, Relation.RELATION_NONE, Relation.RELATION_MATE_PROPOSED)(opponent);
         }
 
         /// <summary>Applies the change to each member asked for and answers (member, opponent, result type) per member, then the result.</summary>
@@ -116,17 +152,27 @@ namespace com.hangame.hsp.unityPlugin
 
         public static void hsp_amigo_acceptMates(long[] memberNos, int handlerNum)
         {
-            AmigoAnswerResults("hsp_amigo_acceptMates_onReceive", handlerNum, memberNos, AmigoChange(Relation.RELATION_MATE, Relation.RELATION_NONE, Relation.RELATION_MATE_PROPOSED), SignedInResult());
+            AmigoAnswerResults("hsp_amigo_acceptMates_onReceive", handlerNum, memberNos, AmigoAccept, SignedInResult());
         }
 
+        /// <summary>Removes the proposal received from each member; where there is none, refused by the relation kept.</summary>
         public static void hsp_amigo_rejectMates(long[] memberNos, int handlerNum)
         {
-            AmigoAnswerResults("hsp_amigo_rejectMates_onReceive", handlerNum, memberNos, AmigoChange(Relation.RELATION_NONE, Relation.RELATION_MATE_PROPOSED), SignedInResult());
+            AmigoAnswerResults("hsp_amigo_rejectMates_onReceive", handlerNum, memberNos, m =>
+            {
+                if (AmigoRelationOf(m, memberNo).Code != Relation.RELATION_MATE_PROPOSED)
+                {
+                    return amigoRefusals[(int)AmigoRelationTo(m).Code];
+                }
+                AmigoSet(m, memberNo, Relation.RELATION_NONE);
+                return Outcome.RESULT_SUCCESS;
+            }, SignedInResult());
         }
 
         public static void hsp_amigo_dismissMates(long[] memberNos, int handlerNum)
         {
-            AmigoAnswerResults("hsp_amigo_dismissMates_onReceive", handlerNum, memberNos, AmigoChange(Relation.RELATION_NONE, Relation.RELATION_MATE), SignedInResult());
+            AmigoAnswerResults("hsp_amigo_dismissMates_onReceive", handlerNum, memberNos,
+                AmigoMutual(AmigoChange(Relation.RELATION_NONE, Relation.RELATION_MATE), Relation.RELATION_NONE, Relation.RELATION_MATE), SignedInResult());
         }
 
         public static void hsp_amigo_deleteMatesProposal(long[] memberNos, int handlerNum)
@@ -157,7 +203,7 @@ namespace com.hangame.hsp.unityPlugin
         {
             if (IsSignedIn())
             {
-                Array.ForEach(memberNos, m => AmigoChange(Relation.RELATION_MATE, Relation.RELATION_NONE, Relation.RELATION_MATE_PROPOSED)(m));
+                Array.ForEach(memberNos, m => AmigoAccept(m));
             }
             Send("hsp_amigo_requestAutoAddMates_onResult", handlerNum, SignedInResult());
         }

@@ -1,6 +1,6 @@
 // Stand-in for the Java side (see HSPUnityPluginActivity.cs): messages and push. It keeps the
 // messages sent; a message, packet or push sent to one's own member number arrives at once through
-// the incoming-message listeners.
+// the incoming-message listeners (a push only while push notifications are on).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -101,7 +101,7 @@ namespace com.hangame.hsp.unityPlugin
             int result;
             bool sent = MessageServed(memberNo > 0, out result);
             Send("hsp_message_sendPushNotification_onPushNotificationSend", handlerNum, result);
-            if (sent && memberNo == HSPUnityPluginActivity.memberNo)
+            if (sent && memberNo == HSPUnityPluginActivity.memberNo && messagePushEnabled)
             {
                 Send("hsp_message_addPushNotificationReceiveListener_onPushNotificationReceive", keys.Length, keys.Zip(values, (k, v) => new[] { k, v }));
             }

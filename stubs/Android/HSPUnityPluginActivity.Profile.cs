@@ -171,10 +171,19 @@ namespace com.hangame.hsp.unityPlugin
                 p.MemberNo, ProfileAge(p), (HSPDetailedProfile.HSPGender)p.Gender, p.TodayWords));
         }
 
-        /// <summary>Nothing here makes an admin or keeps relations between members.</summary>
+        /// <summary>The relation of one member to another kept by the social graph: a block, else a follow, else none.</summary>
+        static int ProfileRelation(long from, long to)
+        {
+            List<long> kept;
+            return socialBlocking.TryGetValue(from, out kept) && kept.Contains(to) ? (int)HSPDetailedProfile.HSPRelationType.HSP_RELATIONTYPE_BLOCK
+                : socialFollowing.TryGetValue(from, out kept) && kept.Contains(to) ? (int)HSPDetailedProfile.HSPRelationType.HSP_RELATIONTYPE_FOLLOW
+                : (int)HSPDetailedProfile.HSPRelationType.HSP_RELATIONTYPE_NONE;
+        }
+
+        /// <summary>Nothing here makes an admin.</summary>
         public static bool hsp_detailedProfile_isAdmin(int detailedProfileNum) { return false; }
-        public static int hsp_detailedProfile_getRelationTypeFromMe(int detailedProfileNum) { return 0; }
-        public static int hsp_detailedProfile_getRelationTypeToMe(int detailedProfileNum) { return 0; }
+        public static int hsp_detailedProfile_getRelationTypeFromMe(int detailedProfileNum) { return ProfileRead(detailedProfileNum, p => ProfileRelation(memberNo, p.MemberNo)); }
+        public static int hsp_detailedProfile_getRelationTypeToMe(int detailedProfileNum) { return ProfileRead(detailedProfileNum, p => ProfileRelation(p.MemberNo, memberNo)); }
 
         public static bool hsp_detailedProfile_isNicknameChanged(int detailedProfileNum) { return ProfileRead(detailedProfileNum, p => p.NicknameChanged); }
         public static int hsp_detailedProfile_getAge(int detailedProfileNum) { return ProfileRead(detailedProfileNum, ProfileAge); }

@@ -23,9 +23,10 @@ namespace com.hangame.hsp.unityPlugin
             public DateTime Since = DateTime.UtcNow;
             public readonly List<RankingScore> Scores = new List<RankingScore>();
 
+            /// <summary>Each member's best score, best first.</summary>
             public List<RankingScore> Ranked()
             {
-                return Scores.OrderByDescending(s => s.Score).ToList();
+                return Scores.GroupBy(s => s.MemberNo).Select(g => g.OrderByDescending(s => s.Score).First()).OrderByDescending(s => s.Score).ToList();
             }
         }
 

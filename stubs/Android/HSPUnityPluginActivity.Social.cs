@@ -1,6 +1,6 @@
 // Stand-in for the Java side (see HSPUnityPluginActivity.cs): the social graph. It keeps whom each
-// member follows and blocks and the IdP ids it has mapped; other member lists and friends are built
-// from the request.
+// member follows and blocks and the IdP ids it has mapped; member searches answer from the members
+// kept here (sign-ins, reported profiles, follows and blocks); friends are built from the request.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -67,10 +67,10 @@ namespace com.hangame.hsp.unityPlugin
             Send(handler, handlerNum, page.Count, page, result);
         }
 
-        /// <summary>count member numbers built from the request: seed, then the positions index + 1 on.</summary>
-        static IEnumerable<long> SocialBuilt(long seed, int index, int count)
+        /// <summary>The members who signed in to that game, in the order of their first sign-in.</summary>
+        static IEnumerable<long> SocialPlayed(int game)
         {
-            return Enumerable.Range(Math.Max(index, 0) + 1, Math.Max(count, 0)).Select(i => seed * 1000 + i);
+            return signIns.Select(s => s.Key).Distinct().Where(m => ProfilePlayedGame(m) == game);
         }
 
         /// <summary>Success while signed in, unless one of the given ids or addresses is empty: then a failure of that code.</summary>
@@ -79,20 +79,33 @@ namespace com.hangame.hsp.unityPlugin
             return IsSignedIn() && ids.Any(string.IsNullOrEmpty) ? Failure(code, "Empty id or address") : SignedInResult();
         }
 
-        /// <summary>The member number mapped to an IdP id; an id not seen before gets a new member number.</summary>
+        /// <summary>
+        /// The member number of an IdP id: the member who reported it, else the one mapped to it; an
+        /// id not seen before gets a new member number.
+        /// </summary>
         static long SocialMemberNoOf(string idpId)
         {
-            long member;
-            if (!socialIdpIds.TryGetValue(idpId, out member))
+            long member = profiles.Values.Where(p => p.IdpIDs.ContainsValue(idpId)).Select(p => p.MemberNo).FirstOrDefault();
+            if (member == 0 && !socialIdpIds.TryGetValue(idpId, out member))
             {
                 socialIdpIds[idpId] = member = ++socialLastMemberNo;
             }
             return member;
         }
 
-        /// <summary>The IdP id mapped to a member number; a number not seen before gets "idp" and the number.</summary>
-        static string SocialIdpIdOf(long member)
+        /// <summary>
+        /// The IdP id of a member number: the one it reported (for that IdP code, when one is given),
+        /// else the one mapped to it; a number not seen before gets "idp" and the number.
+        /// </summary>
+        static string SocialIdpIdOf(long member, int idpCode = -1)
         {
+            ProfileRecord profile;
+            string reported = !profiles.TryGetValue(member, out profile) ? null
+                : profile.IdpIDs.Where(p => idpCode < 0 || p.Key == idpCode).OrderBy(p => p.Key).Select(p => p.Value).FirstOrDefault(id => !string.IsNullOrEmpty(id));
+            if (reported != null)
+            {
+                return reported;
+            }
             string idpId = socialIdpIds.FirstOrDefault(p => p.Value == member).Key ?? "idp" + member.ToString(CultureInfo.InvariantCulture);
             socialIdpIds[idpId] = member;
             return idpId;
@@ -148,36 +161,40 @@ namespace com.hangame.hsp.unityPlugin
 
         public static void hsp_social_queryFollowers(int index, int count, int handlerNum)
         {
-            SocialAnswerMembers("hsp_social_queryFollowers_onMembersReceive", handlerNum, SignedInResult(), () => SocialBuilt(memberNo, index, count));
+            SocialAnswerMembers("hsp_social_queryFollowers_onMembersReceive", handlerNum, SignedInResult(),
+                () => socialFollowing.Where(f => f.Value.Contains(memberNo)).Select(f => f.Key), index, count);
         }
 
+        /// <summary>Members who played that game, less the signed-in member and the members it follows or blocks.</summary>
         public static void hsp_social_queryMembersRecommended(int gameNo, int index, int count, int handlerNum)
         {
-            SocialAnswerMembers("hsp_social_queryMembersRecommended_onMembersReceive", handlerNum, SignedInResult(), () => SocialBuilt(gameNo, index, count));
+            SocialAnswerMembers("hsp_social_queryMembersRecommended_onMembersReceive", handlerNum, SignedInResult(),
+                () => SocialPlayed(gameNo).Where(m => m != memberNo).Except(SocialKept(socialFollowing)).Except(SocialKept(socialBlocking)), index, count);
         }
 
-        /// <summary>The members found are built from the nickname's characters; an empty nickname answers a failure.</summary>
+        /// <summary>The members whose reported nickname is that one; an empty nickname answers a failure.</summary>
         public static void hsp_social_queryMembersWithNickname(string nickname, int index, int count, int handlerNum)
         {
             SocialAnswerMembers("hsp_social_queryMembersWithNickname_onMembersReceive", handlerNum, SocialResult(Code.HSP_RESULT_CODE_INVALID_PARAMETER, nickname),
-                () => SocialBuilt(nickname.Aggregate(0L, (seed, c) => (seed * 31 + c) % 1000000), index, count));
+                () => profiles.Values.Where(p => p.Nickname == nickname).Select(p => p.MemberNo), index, count);
         }
 
         public static void hsp_social_queryMembersPlayedGame(int gameNo, int index, int count, int handlerNum)
         {
-            SocialAnswerMembers("hsp_social_queryMembersPlayedGame_onMembersReceive", handlerNum, SignedInResult(), () => SocialBuilt(gameNo, index, count));
+            SocialAnswerMembers("hsp_social_queryMembersPlayedGame_onMembersReceive", handlerNum, SignedInResult(), () => SocialPlayed(gameNo), index, count);
         }
 
         public static void hsp_social_queryFollowingMembersPlayedGame(int gameNo, int index, int count, int handlerNum)
         {
-            SocialAnswerMembers("hsp_social_queryFollowingMembersPlayedGame_onMembersReceive", handlerNum, SignedInResult(), () => SocialBuilt(gameNo, index, count));
+            SocialAnswerMembers("hsp_social_queryFollowingMembersPlayedGame_onMembersReceive", handlerNum, SignedInResult(),
+                () => SocialKept(socialFollowing).Intersect(SocialPlayed(gameNo)), index, count);
         }
 
-        /// <summary>A page of the followed members, then their IdP ids in the same order.</summary>
+        /// <summary>A page of the followed members, then their IdP ids for that IdP code in the same order.</summary>
         public static void hsp_social_queryFollowingMemberIDs(int idpCode, int index, int count, int handlerNum)
         {
             List<long> page = IsSignedIn() ? SocialPage(SocialKept(socialFollowing), index, count) : new List<long>();
-            Send("hsp_social_queryFollowingMemberIDs_onMemberIDsReceive", handlerNum, page.Count, page, page.Count, page.Select(SocialIdpIdOf).ToList(), SignedInResult());
+            Send("hsp_social_queryFollowingMemberIDs_onMemberIDsReceive", handlerNum, page.Count, page, page.Count, page.Select(m => SocialIdpIdOf(m, idpCode)).ToList(), SignedInResult());
         }
 
         public static void hsp_social_sendRecommendingSMS(string senderPhoneNo, string receiverPhoneNo, string receiverName, int handlerNum)

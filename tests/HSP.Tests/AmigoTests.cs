@@ -62,6 +62,34 @@ namespace HSP.Tests
             Assert.Equal(Members(mates).Count, matesCount.Arg<long>(0));
         }
 
+        static List<long> ProposedToMe()
+        {
+            HSPAmigo.QueryProposedMates(HSPAmigo.ProposedType.PROPOSED_TO_ME, 0, 1000, Mates(out Answer proposals));
+            return Members(proposals);
+        }
+
+        [Fact]
+        public void AProposalReceivedIsAcceptedIntoMatesOnBothSidesOrRejected()
+        {
+            long proposer = Sdk.NewMember();
+            HSPAmigo.ProposeMates(Nos(proposer + 1, proposer + 2), Results(out _));
+            Assert.Equal(proposer + 1, Sdk.NewMember());
+            List<long> received = ProposedToMe();
+            HSPAmigo.AcceptMates(Nos(proposer), Results(out Answer accept));
+            HSPAmigo.QueryAmigoMates(0, 1000, Mates(out Answer mates));
+
+            Assert.Equal(Nos(proposer), received);
+            Assert.Equal(new[] { Outcome.RESULT_SUCCESS }, Outcomes(accept));
+            Assert.Empty(ProposedToMe());
+            Assert.Equal(Nos(proposer), Members(mates));
+
+            Assert.Equal(proposer + 2, Sdk.NewMember());
+            HSPAmigo.RejectMates(Nos(proposer, proposer), Results(out Answer reject));
+
+            Assert.Equal(new[] { Outcome.RESULT_SUCCESS, Outcome.RESULT_NO_MATE }, Outcomes(reject));
+            Assert.Empty(ProposedToMe());
+        }
+
         [Fact]
         public void AProposalToOneselfOrWhileSignedOutFailsAndKeepsNothing()
         {

@@ -62,19 +62,22 @@ namespace HSP.Tests
         [Fact]
         public void PacketAndPushAreSentAndThePushFlagIsKept()
         {
-            long other = Sdk.Start().GetMemberNo() + 1;
+            long me = Sdk.Start().GetMemberNo(), other = me + 1;
             HSPMessage.SendPacket(other, 1, new byte[] { 1, 2 }, Sdk.Callback<HSPMessage.HSPSendPacketCB>(out Answer packet));
             HSPMessage.SendPushNotification(other, "hi", new Dictionary<string, string> { { "a", "1" } },
                 Sdk.Callback<HSPMessage.HSPSendPushNotificationCB>(out Answer push));
             Assert.True(packet.Result.IsSuccess());
             Assert.True(push.Result.IsSuccess());
 
+            HSPMessage.AddPushNotificationReceiveListener(Sdk.Callback<HSPMessage.HSPReceivePushNotificationListener>(out Answer received));
             foreach (bool enable in new[] { false, true })
             {
                 HSPMessage.SetPushNotification(enable, Sdk.Callback<HSPMessage.HSPSetPushNotificationCB>(out Answer set));
                 Assert.True(set.Result.IsSuccess());
                 Assert.Equal(enable, HSPMessage.IsEnablePushNotification());
+                HSPMessage.SendPushNotification(me, "to myself", new Dictionary<string, string>(), Sdk.Callback<HSPMessage.HSPSendPushNotificationCB>(out _));
             }
+            Assert.Single(received.Calls);
         }
 
         [Fact]

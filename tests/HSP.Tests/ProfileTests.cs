@@ -4,6 +4,7 @@ using System.Linq;
 using com.hangame.hsp.unityPlugin;
 using Xunit;
 using Punish = HSPDetailedProfile.HSPPunishmentType;
+using Relation = HSPDetailedProfile.HSPRelationType;
 
 namespace HSP.Tests
 {
@@ -34,6 +35,11 @@ namespace HSP.Tests
             Assert.Null(profiles[1].GetDetailedProfile());
             Assert.Equal(new[] { game }, MyProfileTests.Detailed(profiles[0]).GetPlayedGameNoList());
             Assert.NotNull(profiles[0].GetDetailedProfile());
+            HSPSocial.FollowMembers(new List<long> { Other }, Sdk.Callback<HSPSocial.HSPFollowMembersCB>(out _));
+            HSPDetailedProfile other = MyProfileTests.Detailed(profiles[1]);
+            Assert.Equal((Relation.HSP_RELATIONTYPE_FOLLOW, Relation.HSP_RELATIONTYPE_NONE), (other.GetRelationTypeFromMe(), other.GetRelationTypeToMe()));
+            HSPSocial.BlockMembers(new List<long> { Other }, Sdk.Callback<HSPSocial.HSPBlockMembersCB>(out _));
+            Assert.Equal(Relation.HSP_RELATIONTYPE_BLOCK, other.GetRelationTypeFromMe());
         }
 
         [Fact]

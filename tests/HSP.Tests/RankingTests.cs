@@ -10,12 +10,13 @@ namespace HSP.Tests
     {
         static int lastFactor = 7000;
 
-        /// <summary>A new ranking factor with those scores reported to it, and its ranking.</summary>
+        /// <summary>A new ranking factor with those scores reported to it, each by a new member, and its ranking.</summary>
         static HSPRanking NewRanking(out int factor, params double[] scores)
         {
             factor = ++lastFactor;
             foreach (double score in scores)
             {
+                Sdk.NewMember();
                 HSPRanking.ReportRankingScore(score, factor, score > 100 ? null : "extra " + score, Sdk.Callback<HSPRanking.HSPReportRankingCB>(out Answer report));
                 Assert.True(report.Result.IsSuccess());
             }
@@ -33,6 +34,7 @@ namespace HSP.Tests
         {
             HSPCore core = Sdk.Start();
             HSPRanking ranking = NewRanking(out int factor, 50, 300, 120);
+            HSPRanking.ReportRankingScore(200, factor, null, Sdk.Callback<HSPRanking.HSPReportRankingCB>(out _));
 
             ranking.QueryScoresByScope(HSPRanking.HSPRankingScope.HSP_RANKINGSCOPE_ALL, Period.HSP_RANKINGPERIOD_TOTAL, 0, 10,
                 Sdk.Callback<HSPRanking.HSPQueryScoresByScopeCB>(out Answer query));
@@ -41,10 +43,10 @@ namespace HSP.Tests
 
             Assert.True(query.Result.IsSuccess());
             Assert.Equal(factor, ranking.GetFactor());
-            Assert.Equal(new double[] { 300, 120, 50 }, Scores(scores));
+            Assert.Equal(new double[] { 300, 200, 50 }, Scores(scores));
             Assert.Equal(new[] { 1, 2, 3 }, scores.Select(s => s.GetGrade()));
             Assert.Equal(new[] { "", "", "extra 50" }, scores.Select(s => s.GetExtraData()));
-            Assert.Equal((300.0, 1, core.GetMemberNo()), (mine.GetScore(), mine.GetGrade(), mine.GetMemberNo()));
+            Assert.Equal((200.0, 2, core.GetMemberNo()), (mine.GetScore(), mine.GetGrade(), mine.GetMemberNo()));
             Assert.Equal(new[] { Period.HSP_RANKINGPERIOD_DAILY, Period.HSP_RANKINGPERIOD_WEEKLY, Period.HSP_RANKINGPERIOD_MONTHLY, Period.HSP_RANKINGPERIOD_TOTAL },
                 ranking.GetPeriods());
             Assert.True(ranking.GetResetDate(Period.HSP_RANKINGPERIOD_DAILY) > DateTime.UtcNow.AddMinutes(-1));
@@ -69,10 +71,10 @@ namespace HSP.Tests
 
             Assert.Equal(new double[] { 30, 20 }, Scores(window.Arg<List<HSPScore>>(1)));
             Assert.Equal(new[] { 2, 3 }, window.Arg<List<HSPScore>>(1).Select(s => s.GetGrade()));
-            Assert.Equal(new double[] { 40, 30, 20 }, Scores(around.Arg<List<HSPScore>>(0)));
+            Assert.Equal(new double[] { 30, 20, 10 }, Scores(around.Arg<List<HSPScore>>(0)));
             Assert.Null(others.Arg<HSPScore>(0));
             Assert.Empty(others.Arg<List<HSPScore>>(1));
-            Assert.Equal(new double[] { 40 }, Scores(byKey.Arg<List<HSPScore>>(0)));
+            Assert.Equal(new double[] { 20 }, Scores(byKey.Arg<List<HSPScore>>(0)));
         }
 
         [Fact]

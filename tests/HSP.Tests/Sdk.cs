@@ -31,6 +31,17 @@ namespace HSP.Tests
             return HSPCore.GetInstance();
         }
 
+        /// <summary>
+        /// Goes on as a new member (ResetAccount) and gives its number. The stand-in numbers members
+        /// in turn, so a test can act towards the next member before it exists.
+        /// </summary>
+        public static long NewMember()
+        {
+            HSPCore core = Start();
+            core.ResetAccount(Callback<HSPCore.HSPResetAccountCB>(out _));
+            return core.GetMemberNo();
+        }
+
         /// <summary>A callback of interface T whose calls are recorded in the answer.</summary>
         public static T Callback<T>(out Answer answer)
         {

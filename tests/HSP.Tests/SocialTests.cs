@@ -58,40 +58,59 @@ namespace HSP.Tests
         }
 
         [Fact]
-        public void MemberQueriesAnswerAsManyMembersAsAskedAndAnEmptyNicknameFails()
+        public void MemberQueriesAnswerTheMembersKeptAndAnEmptyNicknameFails()
         {
-            Sdk.Start();
-            HSPSocial.QueryFollowers(0, 2, Sdk.Callback<HSPSocial.HSPQueryFollowersCB>(out Answer first));
-            HSPSocial.QueryFollowers(2, 2, Sdk.Callback<HSPSocial.HSPQueryFollowersCB>(out Answer next));
-            HSPSocial.QueryMembersRecommended(1001, 0, 3, Sdk.Callback<HSPSocial.HSPQueryMembersRecommendedCB>(out Answer recommended));
-            HSPSocial.QueryMembersWithNickname("hero", 0, 2, Sdk.Callback<HSPSocial.HSPQueryMembersWithNicknameCB>(out Answer named));
+            int game = Sdk.Start().GetGameNo();
+            long a = Sdk.NewMember();
+            MyProfileTests.Load().ReportNickname("Nick" + a, Sdk.Callback<HSPMyProfile.HSPReportNicknameCB>(out _));
+            HSPSocial.FollowMembers(Nos(a + 1), Sdk.Callback<HSPSocial.HSPFollowMembersCB>(out _));
+            long b = Sdk.NewMember();
+            HSPSocial.QueryFollowers(0, 10, Sdk.Callback<HSPSocial.HSPQueryFollowersCB>(out Answer followers));
+            HSPSocial.QueryMembersWithNickname("Nick" + a, 0, 10, Sdk.Callback<HSPSocial.HSPQueryMembersWithNicknameCB>(out Answer named));
             HSPSocial.QueryMembersWithNickname("", 0, 2, Sdk.Callback<HSPSocial.HSPQueryMembersWithNicknameCB>(out Answer unnamed));
+            HSPSocial.QueryMembersRecommended(game, 0, 100000, Sdk.Callback<HSPSocial.HSPQueryMembersRecommendedCB>(out Answer recommended));
+            HSPSocial.FollowMembers(Nos(a, 7301), Sdk.Callback<HSPSocial.HSPFollowMembersCB>(out _));
+            HSPSocial.QueryMembersRecommended(game, 0, 100000, Sdk.Callback<HSPSocial.HSPQueryMembersRecommendedCB>(out Answer followed));
+            HSPSocial.QueryFollowingMembersPlayedGame(game, 0, 10, Sdk.Callback<HSPSocial.HSPQueryFollowingMembersPlayedGameCB>(out Answer played));
+            HSPSocial.QueryMembersPlayedGame(game, 0, 100000, Sdk.Callback<HSPSocial.HSPQueryMembersPlayedGameCB>(out Answer thisGame));
+            HSPSocial.QueryMembersPlayedGame(game + 1, 0, 10, Sdk.Callback<HSPSocial.HSPQueryMembersPlayedGameCB>(out Answer otherGame));
 
-            Assert.Equal(4, first.Arg<List<long>>(0).Concat(next.Arg<List<long>>(0)).Distinct().Count());
-            Assert.Equal(new[] { 3, 2 }, new[] { recommended, named }.Select(a => a.Arg<List<long>>(0).Count));
-            Assert.True(named.Result.IsSuccess());
+            Assert.Equal(a + 1, b);
+            Assert.Equal(Nos(a), followers.Arg<List<long>>(0));
+            Assert.Equal(Nos(a), named.Arg<List<long>>(0));
             Assert.Empty(unnamed.Arg<List<long>>(0));
             Assert.Equal(Code.HSP_RESULT_CODE_INVALID_PARAMETER, unnamed.Result.GetCode());
+            Assert.Contains(a, recommended.Arg<List<long>>(0));
+            Assert.DoesNotContain(b, recommended.Arg<List<long>>(0));
+            Assert.DoesNotContain(a, followed.Arg<List<long>>(0));
+            Assert.Equal(Nos(a), played.Arg<List<long>>(0));
+            Assert.Equal(Nos(a, b), thisGame.Arg<List<long>>(0).Intersect(Nos(a, b)));
+            Assert.Empty(otherGame.Arg<List<long>>(0));
         }
 
         [Fact]
         public void IdpIdsAndMemberNumbersMapBothWaysAlsoForFollowedMembersAndAnEmptyIdFails()
         {
-            Sdk.Start();
+            long me = MyProfileTests.Load().GetMemberNo();
+            MyProfileTests.Load().ReportIdpID(HSPDetailedProfile.HSPIDPCode.HSP_IDP_TWITTER, "tw" + me, Sdk.Callback<HSPMyProfile.HSPReportIdpIDCB>(out _));
             int before = FollowingCount();
-            HSPSocial.QueryHSPMemberNos(new List<string> { "0101@ne0", "0102@ne0", "0101@ne0" }, Sdk.Callback<HSPSocial.HSPQueryHSPMemberNosCB>(out Answer nos));
+            HSPSocial.QueryHSPMemberNos(new List<string> { "0101@ne0", "0102@ne0", "0101@ne0", "tw" + me }, Sdk.Callback<HSPSocial.HSPQueryHSPMemberNosCB>(out Answer nos));
             Dictionary<string, long> map = nos.Arg<Dictionary<string, long>>(0);
             HSPSocial.QueryIdpIds(map.Values.ToList(), Sdk.Callback<HSPSocial.HSPQueryIdpIdsCB>(out Answer ids));
-            HSPSocial.FollowMembers(Nos(7201, map["0102@ne0"]), Sdk.Callback<HSPSocial.HSPFollowMembersCB>(out _));
-            HSPSocial.QueryFollowingMemberIDs(HSPDetailedProfile.HSPIDPCode.HSP_IDP_FACEBOOK, before, 2, Sdk.Callback<HSPSocial.HSPQueryFollowingMemberIDsCB>(out Answer followed));
+            HSPSocial.FollowMembers(Nos(7201, map["0102@ne0"], me), Sdk.Callback<HSPSocial.HSPFollowMembersCB>(out _));
+            HSPSocial.QueryFollowingMemberIDs(HSPDetailedProfile.HSPIDPCode.HSP_IDP_FACEBOOK, before, 3, Sdk.Callback<HSPSocial.HSPQueryFollowingMemberIDsCB>(out Answer followed));
+            HSPSocial.QueryFollowingMemberIDs(HSPDetailedProfile.HSPIDPCode.HSP_IDP_TWITTER, before + 2, 1, Sdk.Callback<HSPSocial.HSPQueryFollowingMemberIDsCB>(out Answer twitter));
             HSPSocial.QueryHSPMemberNos(new List<string> { "0103@ne0", "" }, Sdk.Callback<HSPSocial.HSPQueryHSPMemberNosCB>(out Answer empty));
 
             Assert.True(nos.Result.IsSuccess());
-            Assert.Equal(new[] { "0101@ne0", "0102@ne0" }, map.Keys);
+            Assert.Equal(new[] { "0101@ne0", "0102@ne0", "tw" + me }, map.Keys);
+            Assert.Equal(me, map["tw" + me]);
             Assert.Equal(map.ToDictionary(p => p.Value, p => p.Key), ids.Arg<Dictionary<long, string>>(0));
-            Assert.Equal(Nos(7201, map["0102@ne0"]), followed.Arg<List<long>>(0));
-            Assert.Equal(2, followed.Arg<List<string>>(1).Count);
+            Assert.Equal(Nos(7201, map["0102@ne0"], me), followed.Arg<List<long>>(0));
+            Assert.Equal(3, followed.Arg<List<string>>(1).Count);
             Assert.Equal("0102@ne0", followed.Arg<List<string>>(1)[1]);
+            Assert.NotEqual("tw" + me, followed.Arg<List<string>>(1)[2]);
+            Assert.Equal(new[] { "tw" + me }, twitter.Arg<List<string>>(1));
             Assert.Empty(empty.Arg<Dictionary<string, long>>(0));
             Assert.Equal(Code.HSP_RESULT_CODE_INVALID_PARAMETER, empty.Result.GetCode());
         }
