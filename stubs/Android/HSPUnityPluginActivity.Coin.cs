@@ -118,6 +118,10 @@ namespace com.hangame.hsp.unityPlugin
             {
                 result = Failure(Code.HSP_RESULT_CODE_COIN_ADDCOIN_INVALID_ARGUMENT, "No coin action of that number");
             }
+            else if (coin.Kind != "add" && coin.Amount < 0)
+            {
+                result = Failure(Code.HSP_RESULT_CODE_COIN_ADDCOIN_INVALID_ARGUMENT, "Negative amount");
+            }
             else if (coin.Kind != "add" && coin.Amount > CoinFreeOf(coin.CoinTypeCode))
             {
                 result = Failure(Code.HSP_RESULT_CODE_COIN_ADDCOIN_NOT_ENOUGH_BALANCE, "Not enough coins");
@@ -157,13 +161,24 @@ namespace com.hangame.hsp.unityPlugin
             return new object[] { CoinFreeOf(coinTypeCode), 0L, CoinFreeOf(coinTypeCode) };
         }
 
+        /// <summary>Sets the signed-in member's free balance of that coin type, as a change in its history.</summary>
+        static void CoinSet(string kind, string coinTypeCode, long balance)
+        {
+            if (IsSignedIn())
+            {
+                CoinChange(memberNo, balance - CoinFreeOf(coinTypeCode), new CoinAction { Kind = kind, CoinTypeCode = coinTypeCode }, 0);
+            }
+        }
+
         public static void hsp_coin_resetCoin(string coinTypeCode, int handlerNum)
         {
+            CoinSet("reset", coinTypeCode, 0);
             Send("hsp_coin_resetCoin_onCoinAction", handlerNum, CoinFreeOf(coinTypeCode), SignedInResult());
         }
 
         public static void hsp_coin_migrateCoin(string coinTypeCode, long balance, int handlerNum)
         {
+            CoinSet("migrate", coinTypeCode, balance);
             Send("hsp_coin_migrateCoin_onCoinMigration", handlerNum, CoinBalances(coinTypeCode), SignedInResult());
         }
 

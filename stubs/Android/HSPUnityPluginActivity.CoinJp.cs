@@ -120,7 +120,7 @@ namespace com.hangame.hsp.unityPlugin
         }
 
         /// <summary>
-        /// Adds a charge to (unpaid: fails) or takes a use from (more than held: fails) the balance,
+        /// Adds a charge to (unpaid: fails) or takes a use from (negative or more than held: fails) the balance,
         /// keeps the record and answers its number as the coin data (0 on failure).
         /// </summary>
         static void CoinJpApply(string handler, int handlerNum, CoinJpRecord record)
@@ -136,6 +136,10 @@ namespace com.hangame.hsp.unityPlugin
             else if (record is CoinJpCharge && !PaymentPaid)
             {
                 result = PaymentUnpaid();
+            }
+            else if (record is CoinJpUse && record.Amount < 0)
+            {
+                result = Failure(Code.HSP_RESULT_CODE_COIN_ADDCOIN_INVALID_ARGUMENT, "Negative amount");
             }
             else if (held + change < 0)
             {

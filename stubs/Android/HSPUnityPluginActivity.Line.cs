@@ -1,7 +1,9 @@
 // Stand-in for the Java side (see HSPUnityPluginActivity.cs): LINE. The LINE app is a host program,
 // so here it counts as installed and authorized, its launches succeed and show nothing, and each
 // LINE friend or mid asked about maps to a member number and back (see SignInNetwork in
-// HSPUnityPluginActivity.Facebook.cs).
+// HSPUnityPluginActivity.Facebook.cs). The friends are only those given to LineAddFriend (none
+// otherwise).
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Code = HSPResult.HSPResultCode;
@@ -11,6 +13,14 @@ namespace com.hangame.hsp.unityPlugin
     public static partial class HSPUnityPluginActivity
     {
         static readonly SignInNetwork line = new SignInNetwork("line");
+        /// <summary>The LINE friends: display name and mid.</summary>
+        static readonly List<string[]> lineFriends = new List<string[]>();
+
+        /// <summary>Puts a friend in the LINE user's friend list (for a test or a run; it starts empty).</summary>
+        public static void LineAddFriend(string displayName, string mid)
+        {
+            lineFriends.Add(new[] { displayName, mid });
+        }
 
         public static bool hsp_line_isInstalled() { return true; }
         public static bool hsp_line_canAuthorize() { return true; }
@@ -34,20 +44,20 @@ namespace com.hangame.hsp.unityPlugin
             Send("hsp_line_sendAppLinkMessageWithMemberNo_onMessageSend", handlerNum, result);
         }
 
-        /// <summary>The friends at the positions asked, each built from its position; as many exist as are asked for.</summary>
+        /// <summary>The page of the friends from offset on (count at most), then the number of all friends.</summary>
         public static void hsp_line_queryLineFriends(int offset, int count, int handlerNum)
         {
             bool valid = offset >= 0 && count >= 0;
-            int[] positions = valid ? Enumerable.Range(offset, count).ToArray() : new int[0];
-            Send("hsp_line_queryLineFriends_onFriendsReceive", handlerNum, positions.Length, positions.Select(LineFriend),
-                valid ? offset + count : 0, valid ? Success() : Failure(Code.HSP_RESULT_CODE_INVALID_PARAMETER, "Negative offset or count"));
+            List<string[]> page = valid ? lineFriends.Skip(offset).Take(count).ToList() : new List<string[]>();
+            Send("hsp_line_queryLineFriends_onFriendsReceive", handlerNum, page.Count, page.Select(LineFriend),
+                valid ? lineFriends.Count : 0, valid ? Success() : Failure(Code.HSP_RESULT_CODE_INVALID_PARAMETER, "Negative offset or count"));
         }
 
         /// <summary>A friend's fields in the order of HSPLineProfile's constructor.</summary>
-        static object[] LineFriend(int position)
+        static object[] LineFriend(string[] friend)
         {
-            string mid = "friend" + position;
-            return new object[] { "LINE friend " + position, mid, line.Url(mid, "thumbnail.png"), line.Url(mid, "photo.png"), line.MemberNoOf(mid) };
+            string mid = friend[1];
+            return new object[] { friend[0], mid, line.Url(mid, "thumbnail.png"), line.Url(mid, "photo.png"), line.MemberNoOf(mid) };
         }
 
         public static void hsp_line_queryMids(long[] memberNos, int handlerNum)

@@ -1,6 +1,7 @@
 // Stand-in for the Java side (see HSPUnityPluginActivity.cs): the social graph. It keeps whom each
 // member follows and blocks and the IdP ids it has mapped; member searches answer from the members
-// kept here (sign-ins, reported profiles, follows and blocks); friends are built from the request.
+// kept here (sign-ins, reported profiles, follows and blocks); the friends on a global IdP are only
+// those given to SocialAddFriend (none otherwise).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -25,6 +26,14 @@ namespace com.hangame.hsp.unityPlugin
         /// <summary>Every IdP id mapped so far and its member number.</summary>
         static readonly Dictionary<string, long> socialIdpIds = new Dictionary<string, long>();
         static long socialLastMemberNo = 20000000;
+        /// <summary>The friends on each global IdP, in the order given.</summary>
+        static readonly List<(HSPSocial.GlobalIdp Idp, SocialFriend Friend)> socialFriends = new List<(HSPSocial.GlobalIdp, SocialFriend)>();
+
+        /// <summary>Puts a friend on a global IdP in the friend list (for a test or a run; it starts empty).</summary>
+        public static void SocialAddFriend(HSPSocial.GlobalIdp globalIdp, string id, string nickname)
+        {
+            socialFriends.Add((globalIdp, new SocialFriend { Id = id, Nickname = nickname, PhotoUrl = ConfigurationUrlOf("photo/" + id + ".png") }));
+        }
 
         /// <summary>The signed-in member's list in that table.</summary>
         static List<long> SocialKept(Dictionary<long, List<long>> table)
@@ -222,14 +231,11 @@ namespace com.hangame.hsp.unityPlugin
             Send("hsp_social_queryIdpIds_onOauthIDsReceive", handlerNum, members.Count, members.Select(m => new object[] { m, SocialIdpIdOf(m) }).ToList(), SignedInResult());
         }
 
-        /// <summary>count friends on that IdP, built from the IdP and their positions from index on.</summary>
+        /// <summary>The friends given on that IdP from index on, count at most.</summary>
         public static void hsp_social_loadFriends(int globalIdpNum, int index, int count, int handlerNum)
         {
-            List<int> friends = !IsSignedIn() ? new List<int>() : Enumerable.Range(Math.Max(index, 0) + 1, Math.Max(count, 0)).Select(i =>
-            {
-                string id = string.Format(CultureInfo.InvariantCulture, "{0}-{1}", (HSPSocial.GlobalIdp)globalIdpNum, i);
-                return Issue(new SocialFriend { Id = id, Nickname = "Friend " + i, PhotoUrl = ConfigurationUrlOf("photo/" + id + ".png") });
-            }).ToList();
+            List<int> friends = !IsSignedIn() ? new List<int>() : socialFriends.Where(f => (int)f.Idp == globalIdpNum)
+                .Skip(Math.Max(index, 0)).Take(Math.Max(count, 0)).Select(f => Issue(f.Friend)).ToList();
             Send("hsp_social_loadFriends_onCompletion", handlerNum, friends.Count, friends, SignedInResult());
         }
 

@@ -1,5 +1,7 @@
 // Stand-in for the Java side (see HSPUnityPluginActivity.cs): Twitter, a sign-in service that signs in
-// whoever asks and posts nowhere (see SignInNetwork in HSPUnityPluginActivity.Facebook.cs).
+// whoever asks and posts nowhere (see SignInNetwork in HSPUnityPluginActivity.Facebook.cs). A user's
+// friend list holds only the friends given to TwitterAddFriend (none otherwise).
+using System.Collections.Generic;
 using System.Linq;
 
 namespace com.hangame.hsp.unityPlugin
@@ -7,6 +9,18 @@ namespace com.hangame.hsp.unityPlugin
     public static partial class HSPUnityPluginActivity
     {
         static readonly SignInNetwork twitter = new SignInNetwork("twitter");
+        /// <summary>Per Twitter user id, the ids of its friends.</summary>
+        static readonly Dictionary<string, List<long>> twitterFriends = new Dictionary<string, List<long>>();
+
+        /// <summary>Puts a friend in a Twitter user's friend list (for a test or a run; each starts empty).</summary>
+        public static void TwitterAddFriend(string idCode, long friendId)
+        {
+            if (!twitterFriends.ContainsKey(idCode))
+            {
+                twitterFriends[idCode] = new List<long>();
+            }
+            twitterFriends[idCode].Add(friendId);
+        }
 
         /// <summary>The screenshot forms post the file the plugin captured under this name.</summary>
         const string twitterScreenShot = "twitterScreenShot.png";
@@ -50,10 +64,12 @@ namespace com.hangame.hsp.unityPlugin
             twitter.SendUserName(idCode, handlerNum);
         }
 
-        /// <summary>No call tells the stand-in whom a user follows, so the list is empty.</summary>
+        /// <summary>The friends given for that user; an empty id answers a failure with none.</summary>
         public static void hsp_twitter_requestFriendList(string idCode, int handlerNum)
         {
-            Send("hsp_twitter_requestFriendList_onFriendListReceive", handlerNum, 0, twitter.IdsResult(new[] { idCode }, false));
+            int result = twitter.IdsResult(new[] { idCode }, false);
+            List<long> friends = hsp_result_isSuccess(result) ? twitterFriends.GetValueOrDefault(idCode, new List<long>()) : new List<long>();
+            Send("hsp_twitter_requestFriendList_onFriendListReceive", handlerNum, friends.Count, friends, result);
         }
 
         /// <summary>Per id asked: the id, its user name and its profile image URL, as three blocks.</summary>

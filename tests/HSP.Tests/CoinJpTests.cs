@@ -53,16 +53,18 @@ namespace HSP.Tests
         }
 
         [Fact]
-        public void AChargeAnswersUnpaidAndAUseOfMoreThanHeldFails()
+        public void AChargeAnswersUnpaidAndAUseOfMoreThanHeldOrANegativeUseFails()
         {
             long me = Sdk.Start().GetMemberNo();
             string jpc = "JPC-" + Guid.NewGuid();
 
             Answer charge = Charge(me, jpc, 500);
             Answer use = Use(me, jpc, 1);
+            Answer negative = Use(me, jpc, -500);
 
             Assert.Equal(Code.HSP_RESULT_CODE_PAYMENT_TRANSACTION_IS_NOT_FINISHED_YET, charge.Result.GetCode());
             Assert.Equal(Code.HSP_RESULT_CODE_COIN_ADDCOIN_NOT_ENOUGH_BALANCE, use.Result.GetCode());
+            Assert.Equal(Code.HSP_RESULT_CODE_COIN_ADDCOIN_INVALID_ARGUMENT, negative.Result.GetCode());
             HSPCoinJp.QueryCoinBalance("APP", me, jpc, null, Sdk.Callback<HSPCoinJp.HSPQueryCoinBalanceCB>(out Answer balance));
             Assert.Equal(0L, balance.Arg<long>(4));
         }

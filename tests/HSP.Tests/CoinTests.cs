@@ -31,10 +31,18 @@ namespace HSP.Tests
             Assert.Equal(new[] { 100L, -30L }, entries.Select(h => h.GetAmount()));
             Assert.Equal("POTION", entries[1].GetItemTypeCode());
             Assert.Equal(70L, entries[1].GetTotalCoinBalance());
+
+            HSPCoin.ResetCoin(gold, Sdk.Callback<HSPCoin.HSPCoinActionCB>(out Answer reset));
+            HSPCoin.MigrateCoin(gold, 1000, Sdk.Callback<HSPCoin.HSPMigrateCoinCB>(out Answer migrate));
+            HSPCoin.QueryCoinHistory(gold, 0, entries[1].GetSequence(), 10, Sdk.Callback<HSPCoin.HSPQueryCoinHistoryCB>(out Answer later));
+
+            Assert.Equal(0L, reset.Arg<long>(0));
+            Assert.Equal(new object[] { 1000L, 0L, 1000L }, migrate.Args.Take(3));
+            Assert.Equal(new[] { -70L, 1000L }, later.Arg<List<HSPCoinHistory>>(0).Select(h => h.GetAmount()));
         }
 
         [Fact]
-        public void RemovingOrSendingMoreThanTheBalanceFailsAndKeepsIt()
+        public void RemovingOrSendingMoreThanTheBalanceOrANegativeAmountFailsAndKeepsIt()
         {
             Sdk.Start();
             string gold = "GOLD-" + Guid.NewGuid();
@@ -42,10 +50,13 @@ namespace HSP.Tests
 
             Answer remove = Act(HSPCoin.CreateRemoveCoin(gold, "CASTLE", 11, "too much"));
             Answer send = Act(HSPCoin.CreateSendCoin(42L, gold, 11, "too much"));
+            Answer negativeRemove = Act(HSPCoin.CreateRemoveCoin(gold, "CASTLE", -5, "negative"));
+            Answer negativeSend = Act(HSPCoin.CreateSendCoin(42L, gold, -5, "negative"));
 
-            foreach (Answer answer in new[] { remove, send })
+            foreach ((Answer answer, int code) in new[] { (remove, Code.HSP_RESULT_CODE_COIN_ADDCOIN_NOT_ENOUGH_BALANCE), (send, Code.HSP_RESULT_CODE_COIN_ADDCOIN_NOT_ENOUGH_BALANCE),
+                (negativeRemove, Code.HSP_RESULT_CODE_COIN_ADDCOIN_INVALID_ARGUMENT), (negativeSend, Code.HSP_RESULT_CODE_COIN_ADDCOIN_INVALID_ARGUMENT) })
             {
-                Assert.Equal(Code.HSP_RESULT_CODE_COIN_ADDCOIN_NOT_ENOUGH_BALANCE, answer.Result.GetCode());
+                Assert.Equal(code, answer.Result.GetCode());
                 Assert.Equal(10L, answer.Arg<long>(0));
             }
         }

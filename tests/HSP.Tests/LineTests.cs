@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using com.hangame.hsp.unityPlugin;
 using Xunit;
 using Code = HSPResult.HSPResultCode;
 
@@ -15,7 +16,12 @@ namespace HSP.Tests
             HSPLine.LaunchLineShop("-1");
             Assert.True(HSPLine.SendTextMessage("Hello"));
 
-            HSPLine.QueryLineFriends(3, 2, Sdk.Callback<HSPLine.HSPQueryLineFriendsCB>(out Answer friends));
+            HSPLine.QueryLineFriends(0, 10, Sdk.Callback<HSPLine.HSPQueryLineFriendsCB>(out Answer before));
+            int known = before.Arg<int>(1);
+            HSPUnityPluginActivity.LineAddFriend("Ann", "mid-ann");
+            HSPUnityPluginActivity.LineAddFriend("Bob", "mid-bob");
+            HSPUnityPluginActivity.LineAddFriend("Cy", "mid-cy");
+            HSPLine.QueryLineFriends(known + 1, 5, Sdk.Callback<HSPLine.HSPQueryLineFriendsCB>(out Answer friends));
             List<HSPLine.HSPLineProfile> profiles = friends.Arg<List<HSPLine.HSPLineProfile>>(0);
             List<long> memberNos = profiles.ConvertAll(p => p.GetMemberNo());
             List<string> mids = profiles.ConvertAll(p => p.GetMid());
@@ -26,11 +32,10 @@ namespace HSP.Tests
                 null, null, null, null, null, 0, 0, Sdk.Callback<HSPLine.HSPRegisterLineTimelineActivityCB>(out Answer timeline));
             HSPLine.RequestMissionSticker("sticker-1", Sdk.Callback<HSPLine.HSPRequestMissionStickerCB>(out Answer sticker));
 
-            Assert.Equal(2, profiles.Count);
-            Assert.Equal(5, friends.Arg<int>(1));
-            Assert.NotEqual(mids[0], mids[1]);
+            Assert.Equal(new List<string> { "mid-bob", "mid-cy" }, mids);
+            Assert.Equal(known + 3, friends.Arg<int>(1));
             Assert.Contains(mids[0], profiles[0].GetPhotoUrl(true));
-            Assert.NotEqual(mids[0], profiles[0].GetDisplayName());
+            Assert.Equal("Bob", profiles[0].GetDisplayName());
             Assert.Equal(mids[1], midsOf.Arg<Dictionary<long, string>>(0)[memberNos[1]]);
             Assert.All(new[] { friends, midsOf, byMid, byMemberNo, timeline, sticker }, a => Assert.True(a.Result.IsSuccess()));
         }

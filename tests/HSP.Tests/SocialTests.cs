@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using com.hangame.hsp.unityPlugin;
 using Xunit;
 using Code = HSPResult.HSPResultCode;
 
@@ -131,16 +132,18 @@ namespace HSP.Tests
         }
 
         [Fact]
-        public void LoadFriendsGivesProfilesWhoseGettersReadTheFriend()
+        public void LoadFriendsGivesAPageOfTheFriendsOnThatIdpWhoseGettersReadTheFriend()
         {
             Sdk.Start();
-            HSPSocial.LoadFriends(HSPSocial.GlobalIdp.FACEBOOK, 0, 2, Sdk.Callback<HSPSocial.HSPLoadFriendsCB>(out Answer load));
+            HSPUnityPluginActivity.SocialAddFriend(HSPSocial.GlobalIdp.FACEBOOK, "fb-1", "One");
+            HSPUnityPluginActivity.SocialAddFriend(HSPSocial.GlobalIdp.FACEBOOK, "fb-2", "Two");
+            HSPUnityPluginActivity.SocialAddFriend(HSPSocial.GlobalIdp.FACEBOOK, "fb-3", "Three");
+            HSPSocial.LoadFriends(HSPSocial.GlobalIdp.FACEBOOK, 1, 5, Sdk.Callback<HSPSocial.HSPLoadFriendsCB>(out Answer load));
 
             Assert.True(load.Result.IsSuccess());
             List<SocialFriendProfile> friends = load.Arg<List<SocialFriendProfile>>(0);
-            Assert.Equal(2, friends.Select(f => f.GetSocialId()).Distinct().Count());
-            Assert.All(friends, f => Assert.StartsWith("FACEBOOK", f.GetSocialId()));
-            Assert.All(friends, f => Assert.False(string.IsNullOrEmpty(f.GetSocialNickname())));
+            Assert.Equal(new[] { "fb-2", "fb-3" }, friends.Select(f => f.GetSocialId()));
+            Assert.Equal(new[] { "Two", "Three" }, friends.Select(f => f.GetSocialNickname()));
             Assert.All(friends, f => Assert.Contains(f.GetSocialId(), f.GetSocialPhotoUrl()));
         }
     }

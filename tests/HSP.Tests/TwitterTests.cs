@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using com.hangame.hsp.unityPlugin;
 using Xunit;
 using Code = HSPResult.HSPResultCode;
 
@@ -11,6 +12,7 @@ namespace HSP.Tests
         public void ASignedInMemberFeedsInEveryFormAndGetsNamesForTheIdsAsked()
         {
             Sdk.Start();
+            HSPUnityPluginActivity.TwitterAddFriend("42", 43);
             HSPTwitter.Login(false, Sdk.Callback<HSPTwitter.HSPTwitterLoginCB>(out Answer login));
             HSPTwitter.Feed(false, "m", Sdk.Callback<HSPTwitter.HSPTwitterFeedCB>(out Answer feed));
             HSPTwitter.FeedByUI(false, "m", Sdk.Callback<HSPTwitter.HSPTwitterFeedByUICB>(out Answer feedByUI));
@@ -26,6 +28,7 @@ namespace HSP.Tests
             Assert.All(new[] { login, feed, feedByUI, shot, shotByUI, image, imageByUI, friends, infos }, a => Assert.True(a.Result.IsSuccess()));
             Assert.Equal(name.Arg<string>(0), infos.Arg<List<string>>(1)[0]);
             Assert.Equal(new List<long> { 42, 43 }, infos.Arg<List<long>>(0));
+            Assert.Equal(new List<long> { 43 }, friends.Arg<List<long>>(0));
             Assert.Equal(2, infos.Arg<List<string>>(2).Count);
         }
 
