@@ -20,25 +20,30 @@ namespace com.hangame.hsp.unityPlugin
         static string accessToken;
         /// <summary>Every sign-in: the member number and when.</summary>
         static readonly List<KeyValuePair<long, DateTime>> signIns = new List<KeyValuePair<long, DateTime>>();
-        /// <summary>The before-events being delivered now.</summary>
-        static readonly HashSet<string> beforeEventsSending = new HashSet<string>();
+        /// <summary>The before-events being delivered now, each with whether its listener made the request again.</summary>
+        static readonly Dictionary<string, bool> beforeEventsSending = new Dictionary<string, bool>();
 
         /// <summary>
         /// Sends a before-event, except to a call that its listener makes while it is delivered (as
-        /// the listeners' summaries ask): that call goes on without it.
+        /// the listeners' summaries ask): that call goes on without it and does the request. Answers
+        /// whether such a call was made, so that the outer call only answers with the same result.
         /// </summary>
-        static void SendBefore(string handler)
+        static bool SendBefore(string handler)
         {
-            if (beforeEventsSending.Add(handler))
+            if (beforeEventsSending.ContainsKey(handler))
             {
-                try
-                {
-                    Send(handler);
-                }
-                finally
-                {
-                    beforeEventsSending.Remove(handler);
-                }
+                beforeEventsSending[handler] = true;
+                return false;
+            }
+            beforeEventsSending[handler] = false;
+            try
+            {
+                Send(handler);
+                return beforeEventsSending[handler];
+            }
+            finally
+            {
+                beforeEventsSending.Remove(handler);
             }
         }
 
@@ -74,17 +79,19 @@ namespace com.hangame.hsp.unityPlugin
         /// <summary>Signs the device's member in (a new member number on the first sign-in), with a new ticket.</summary>
         static void Login(HSPCore.HSPLoginType type, int handlerNum)
         {
-            SendBefore("hsp_core_addBeforeLoginListener_onBeforeLogin");
-            if (memberNo == 0)
+            if (!SendBefore("hsp_core_addBeforeLoginListener_onBeforeLogin"))
             {
-                memberNo = ++lastMemberNo;
+                if (memberNo == 0)
+                {
+                    memberNo = ++lastMemberNo;
+                }
+                ticket = Guid.NewGuid().ToString("N");
+                accessToken = Guid.NewGuid().ToString("N");
+                state = HSPCore.HSPState.HSP_STATE_ONLINE;
+                loginType = type;
+                signIns.Add(new KeyValuePair<long, DateTime>(memberNo, DateTime.UtcNow));
+                Send("hsp_core_addAfterLoginListener_onAfterLogin");
             }
-            ticket = Guid.NewGuid().ToString("N");
-            accessToken = Guid.NewGuid().ToString("N");
-            state = HSPCore.HSPState.HSP_STATE_ONLINE;
-            loginType = type;
-            signIns.Add(new KeyValuePair<long, DateTime>(memberNo, DateTime.UtcNow));
-            Send("hsp_core_addAfterLoginListener_onAfterLogin");
             Send("hsp_core_login_onLogin", handlerNum, Success(), true);
         }
 
@@ -95,9 +102,11 @@ namespace com.hangame.hsp.unityPlugin
                 Send("hsp_core_logout_onLogout", handlerNum, SignedInResult());
                 return;
             }
-            SendBefore("hsp_core_addBeforeLogoutListener_onBeforeLogout");
-            CoreSignOut();
-            Send("hsp_core_addAfterLogoutListener_onAfterLogout");
+            if (!SendBefore("hsp_core_addBeforeLogoutListener_onBeforeLogout"))
+            {
+                CoreSignOut();
+                Send("hsp_core_addAfterLogoutListener_onAfterLogout");
+            }
             Send("hsp_core_logout_onLogout", handlerNum, Success());
         }
 
@@ -121,9 +130,8 @@ namespace com.hangame.hsp.unityPlugin
         public static void hsp_core_resetAccount(int handlerNum)
         {
             int result = SignedInResult();
-            if (IsSignedIn())
+            if (IsSignedIn() && !SendBefore("hsp_core_addBeforeResetAccountListener_onBeforeResetAccount"))
             {
-                SendBefore("hsp_core_addBeforeResetAccountListener_onBeforeResetAccount");
                 CoreNewMember();
                 Send("hsp_core_addAfterResetAccountListener_onAfterResetAccount");
             }
@@ -162,9 +170,8 @@ namespace com.hangame.hsp.unityPlugin
         static void CoreMapping(string handler, int handlerNum, params object[] lead)
         {
             int result = SignedInResult();
-            if (IsSignedIn())
+            if (IsSignedIn() && !SendBefore("hsp_core_addBeforeMappingToAccountListener_onBeforeMappingToAccount"))
             {
-                SendBefore("hsp_core_addBeforeMappingToAccountListener_onBeforeMappingToAccount");
                 Send("hsp_core_addAfterMappingToAccountListener_onAfterMappingToAccount");
             }
             Send(handler, handlerNum, lead, result);

@@ -1,6 +1,6 @@
 // Stand-in for the Java side (see HSPUnityPluginActivity.cs): game play logs. A log for each game
-// number asked for, played first and last at that member's first and last sign-in (null when the
-// member never signed in).
+// number asked for; the game the member signed in to (ProfilePlayedGame) was played first and last
+// at that member's first and last sign-in, any other game has no dates.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -20,8 +20,10 @@ namespace com.hangame.hsp.unityPlugin
         {
             List<string> dates = signIns.Where(s => s.Key == memberNo)
                 .Select(s => s.Value.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture)).ToList();
+            int played = ProfilePlayedGame(memberNo);
             List<int> nums = IsSignedIn() ? gameNos.Select(no => Issue(new GameLogItem
-                { GameNo = no, FirstPlayedDate = dates.FirstOrDefault(), LastPlayedDate = dates.LastOrDefault() })).ToList() : new List<int>();
+                { GameNo = no, FirstPlayedDate = no == played ? dates.FirstOrDefault() : null,
+                    LastPlayedDate = no == played ? dates.LastOrDefault() : null })).ToList() : new List<int>();
             Send("hsp_gameLog_loadGameLogs_onGameLogsLoad", handlerNum, nums.Count, nums, SignedInResult());
         }
 

@@ -154,7 +154,7 @@ namespace HSP.Tests
         }
 
         [Fact]
-        public void ABeforeListenerMakesTheRequestAgainAsDocumentedAndBothCallsAreAnswered()
+        public void ABeforeListenerMakesTheRequestAgainAsDocumentedAndItIsDoneOnceWithBothCallsAnswered()
         {
             HSPCore core = Sdk.Start();
             Reentering listener = new Reentering { Core = core };
@@ -166,7 +166,9 @@ namespace HSP.Tests
             {
                 core.Logout(Sdk.Callback<HSPCore.HSPLogoutCB>(out Answer logout));
                 core.Login(false, Sdk.Callback<HSPCore.HSPLoginCB>(out Answer login));
+                long memberNo = core.GetMemberNo();
                 core.ResetAccount(Sdk.Callback<HSPCore.HSPResetAccountCB>(out Answer reset));
+                Assert.Equal(memberNo + 1, core.GetMemberNo());
                 core.RequestMappingToAccount(Sdk.Callback<HSPCore.HSPRequestMappingToAccountCB>(out Answer mapping));
 
                 Assert.True(logout.Result.IsSuccess() && login.Result.IsSuccess() && reset.Result.IsSuccess() && mapping.Result.IsSuccess());

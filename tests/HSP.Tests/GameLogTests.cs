@@ -20,7 +20,7 @@ namespace HSP.Tests
         }
 
         [Fact]
-        public void EachGameAskedForHasALogFromTheMembersFirstToLastSignIn()
+        public void EachGameAskedForHasALogAndTheGameSignedInToIsDatedFromTheMembersFirstToLastSignIn()
         {
             HSPCore core = Sdk.Start();
             DateTime beforeLogin = DateTime.UtcNow.AddSeconds(-1);
@@ -32,8 +32,10 @@ namespace HSP.Tests
 
             Assert.True(load.Result.IsSuccess());
             Assert.Equal(new[] { 7, core.GetGameNo() }, logs.Select(l => l.GetGameNo()));
-            Assert.True(Date(logs[0].GetLastPlayedDate()) >= beforeLogin);
-            Assert.True(Date(logs[0].GetFirstPlayedDate()) <= Date(logs[0].GetLastPlayedDate()));
+            Assert.True(Date(logs[1].GetLastPlayedDate()) >= beforeLogin);
+            Assert.True(Date(logs[1].GetFirstPlayedDate()) <= Date(logs[1].GetLastPlayedDate()));
+            Assert.Null(logs[0].GetFirstPlayedDate());
+            Assert.Null(logs[0].GetLastPlayedDate());
         }
 
         [Fact]
