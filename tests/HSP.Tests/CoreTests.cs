@@ -157,6 +157,7 @@ namespace HSP.Tests
         public void ABeforeListenerMakesTheRequestAgainAsDocumentedAndItIsDoneOnceWithBothCallsAnswered()
         {
             HSPCore core = Sdk.Start();
+            long memberNo = Sdk.NewMember();
             Reentering listener = new Reentering { Core = core };
             core.AddBeforeLogoutListener(listener);
             core.AddBeforeLoginListener(listener);
@@ -166,7 +167,6 @@ namespace HSP.Tests
             {
                 core.Logout(Sdk.Callback<HSPCore.HSPLogoutCB>(out Answer logout));
                 core.Login(false, Sdk.Callback<HSPCore.HSPLoginCB>(out Answer login));
-                long memberNo = core.GetMemberNo();
                 core.ResetAccount(Sdk.Callback<HSPCore.HSPResetAccountCB>(out Answer reset));
                 Assert.Equal(memberNo + 1, core.GetMemberNo());
                 core.RequestMappingToAccount(Sdk.Callback<HSPCore.HSPRequestMappingToAccountCB>(out Answer mapping));
