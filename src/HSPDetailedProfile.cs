@@ -149,8 +149,8 @@ public class HSPDetailedProfile : IDisposable {
         string dt = Util.GetSystemString(HSPUnityPluginController.hsp_detailedProfile_getPunishmentEndDate(this.detailedProfileNum, (int)type));
         // This default value is always replaced on the next line.
         DateTime endDate = new DateTime();
-        // A null format provider means the current culture's formatting rules are used.
-        endDate = DateTime.ParseExact(dt, "yyyyMMddHHmmss", null);
+        // The invariant culture reads the year in the Gregorian calendar whatever the device's culture.
+        endDate = DateTime.ParseExact(dt, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
         return endDate;
     }
 

@@ -164,9 +164,9 @@ public class HSPGameMail : IDisposable
 		// This default value is overwritten on the next line; only the ParseExact result is
 		// returned.
 		DateTime dt = new DateTime();
-		// A null provider means the current culture is used. The result has
-		// DateTimeKind.Unspecified, so no time zone is attached.
-		dt = DateTime.ParseExact(dateStr, "yyyyMMddHHmmss", null);
+		// The digits are read in the Gregorian calendar whatever the current culture. The result
+		// has DateTimeKind.Unspecified, so no time zone is attached.
+		dt = DateTime.ParseExact(dateStr, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
 		return dt;
 	}
 
@@ -179,7 +179,7 @@ public class HSPGameMail : IDisposable
 		// other shape.
 		String dateStr = Util.GetSystemString(HSPUnityPluginController.hsp_gameMail_getReceivedDate(gameMailNum));
 		DateTime dt = new DateTime();
-		dt = DateTime.ParseExact(dateStr, "yyyyMMddHHmmss", null);
+		dt = DateTime.ParseExact(dateStr, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
 		return dt;
 	}
 
@@ -208,8 +208,9 @@ public class HSPGameMail : IDisposable
 		// request; the result arrives later, asynchronously, matched by that id.
 		Int32 methodCallId = HSPCallbackHandler.RegisterCallback(callback);
 		// baseDate is sent in the same "yyyyMMddHHmmss" text form that the getters parse, so any
-		// sub-second part is dropped. The box enum is sent as its integer value.
-		HSPUnityPluginController.hsp_gameMail_loadGameMails(contentType, (Int32) targetMailBox, baseDate.ToString("yyyyMMddHHmmss"), pageNo, pageSize, updateReadTime, methodCallId);
+		// sub-second part is dropped, and the year is always the Gregorian one. The box enum is
+		// sent as its integer value.
+		HSPUnityPluginController.hsp_gameMail_loadGameMails(contentType, (Int32) targetMailBox, baseDate.ToString("yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture), pageNo, pageSize, updateReadTime, methodCallId);
 	}
 
 	/// 読み込んでいないゲームメールがいくつあるか取得する.

@@ -152,7 +152,7 @@ public class HSPMessage : IDisposable
 		// Expects exactly "yyyyMMddHHmmss"; any other shape makes ParseExact throw.
 		String dateStr = Util.GetSystemString(HSPUnityPluginController.hsp_message_getSendedDate(messageNum));
 		DateTime dt = new DateTime();
-		dt = DateTime.ParseExact(dateStr, "yyyyMMddHHmmss", null);
+		dt = DateTime.ParseExact(dateStr, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
 		return dt;
 	}
 

@@ -55,7 +55,7 @@ public class HSPProfile : System.IDisposable
         String lastLoginDate = Util.GetSystemString(HSPUnityPluginController.hsp_profile_getLastLoginDate(profileNum));
 
         DateTime convertedDate = new DateTime();
-        convertedDate = DateTime.ParseExact(lastLoginDate, "yyyyMMddHHmmss", null);
+        convertedDate = DateTime.ParseExact(lastLoginDate, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
 
         return convertedDate;
     }

@@ -93,7 +93,7 @@ public class HSPRanking : System.IDisposable
             return convertedDate;
         }
 
-        convertedDate = DateTime.ParseExact(lastResetDate, "yyyyMMddHHmmss", null);
+        convertedDate = DateTime.ParseExact(lastResetDate, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
 
         return convertedDate;
     }

@@ -693,9 +693,7 @@ public class HSPSocial
     /// </param>
     public static void SendRecommendingSMS(string senderPhoneNo, string receiverPhoneNo, string receiverName, HSPSendRecommendingSMSCB callback)
     {
-        // The format has no {2}, so receiverName is never written to the log even though it is
-        // passed in.
-        EVDANO.Hsp.HSPLog.Debug(string.Format("Send recommending SMS. Sender : {0}, Receiver : {1}, Receiver name", senderPhoneNo, receiverPhoneNo, receiverName));
+        EVDANO.Hsp.HSPLog.Debug(string.Format("Send recommending SMS. Sender : {0}, Receiver : {1}, Receiver name : {2}", senderPhoneNo, receiverPhoneNo, receiverName));
 
         int hnd = EVDANO.Hsp.HSPCallbackHandler.RegisterCallback(callback);
         HSPUnityPluginController.hsp_social_sendRecommendingSMS(senderPhoneNo, receiverPhoneNo, receiverName, hnd);

@@ -118,10 +118,10 @@ public partial class HSPUnityPluginController : MonoBehaviour
 			DateTime serverTime = new DateTime();
 			// ParseExact runs before the result is checked and throws FormatException on any
 			// string that is not exactly 14 digits in this pattern. That includes an empty string,
-			// so a failure reply must still carry a valid time, or the callback is never called. A
-			// null provider means the current culture, and the resulting DateTime has Kind
+			// so a failure reply must still carry a valid time, or the callback is never called. The
+			// invariant culture reads the Gregorian year, and the resulting DateTime has Kind
 			// Unspecified even though the value is UTC.
-			serverTime = DateTime.ParseExact(timeStr, "yyyyMMddHHmmss", null);
+			serverTime = DateTime.ParseExact(timeStr, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
 
 			HSPResult result = new HSPResult(code);
 			if (result.IsSuccess()) {

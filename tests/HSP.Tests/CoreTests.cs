@@ -128,7 +128,8 @@ namespace HSP.Tests
         {
             HSPCore core = Sdk.Start();
             DateTime before = DateTime.UtcNow.AddSeconds(-1);
-            core.RequestServerUTC(Sdk.Callback<HSPCore.HSPRequestServerUTCCB>(out Answer utc));
+            Answer utc = null;
+            Sdk.InBuddhistEra(() => core.RequestServerUTC(Sdk.Callback<HSPCore.HSPRequestServerUTCCB>(out utc)));
 
             Assert.True(utc.Result.IsSuccess());
             Assert.InRange(utc.Arg<DateTime>(0), before, DateTime.UtcNow);

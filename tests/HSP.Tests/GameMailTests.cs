@@ -50,6 +50,7 @@ namespace HSP.Tests
             Assert.Equal(me + 1, mail.GetReceiverMemberNo());
             Assert.Equal(701, mail.GetContentType());
             Assert.Equal(mail.GetSentDate(), mail.GetReceivedDate());
+            Sdk.InBuddhistEra(() => Assert.InRange(mail.GetReceivedDate(), DateTime.Now.AddMinutes(-1), DateTime.Now));
         }
 
         [Fact]
@@ -64,8 +65,9 @@ namespace HSP.Tests
             Answer second = Load(702, Box.HSP_GAMEMAIL_BOX_INCOMING, 2, 2);
             Assert.Equal(new[] { "one" }, Contents(second));
             Assert.Equal(3, second.Arg<int>(1));
-            HSPGameMail.LoadGameMails(702, Box.HSP_GAMEMAIL_BOX_INCOMING, DateTime.Now.AddDays(-1), 1, 10, false,
-                Sdk.Callback<HSPGameMail.HSPLoadGameMailsForPageCB>(out Answer earlier));
+            Answer earlier = null;
+            Sdk.InBuddhistEra(() => HSPGameMail.LoadGameMails(702, Box.HSP_GAMEMAIL_BOX_INCOMING, DateTime.Now.AddDays(-1), 1, 10, false,
+                Sdk.Callback<HSPGameMail.HSPLoadGameMailsForPageCB>(out earlier)));
             Assert.Empty(Contents(earlier));
         }
 

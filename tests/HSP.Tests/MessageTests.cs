@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Xunit;
 
@@ -38,7 +39,7 @@ namespace HSP.Tests
             Assert.Equal(me, loaded[1].GetSenderMemberNo());
             Assert.Equal(me + 1, loaded[1].GetReceiverMemberNo());
             Assert.Equal(HSPMessage.HSPMessageContentType.HSP_MESSAGECONTENTTYPE_TEXT, loaded[1].GetContentType());
-            loaded[1].GetSendedDate();
+            Sdk.InBuddhistEra(() => Assert.InRange(loaded[1].GetSendedDate(), DateTime.Now.AddMinutes(-1), DateTime.Now));
             Assert.Equal("again", Assert.Single(Load(first.GetMessageNo() + 1, 1)).GetContent());
         }
 

@@ -31,7 +31,7 @@ namespace HSP.Tests
             Assert.Equal(new[] { "Ann", null }, profiles.Select(p => p.GetNickname()));
             Assert.Equal(asked.Select(m => HSPProfile.GetProfileImageURL(m, true)), urls.Arg<List<string>>(0));
             Assert.Equal(new Dictionary<long, int> { { mine, game }, { Other, 0 } }, games.Arg<Dictionary<long, int>>(0));
-            Assert.Equal(DateTime.UtcNow.Date, profiles[0].GetLastLoginDate().Date);
+            Sdk.InBuddhistEra(() => Assert.Equal(DateTime.UtcNow.Date, profiles[0].GetLastLoginDate().Date));
             Assert.Null(profiles[1].GetDetailedProfile());
             Assert.Equal(new[] { game }, MyProfileTests.Detailed(profiles[0]).GetPlayedGameNoList());
             Assert.NotNull(profiles[0].GetDetailedProfile());
@@ -52,7 +52,7 @@ namespace HSP.Tests
             HSPDetailedProfile detailed = MyProfileTests.Detailed(me);
 
             Assert.Equal((0, 2), (detailed.GetPunishmentCount(Punish.HSP_PUNISHTYPE_TODAYWORDS), detailed.GetPunishmentCount(Punish.HSP_PUNISHTYPE_PROFILEIMAGE)));
-            Assert.Equal((DateTime.MinValue, end), (detailed.GetPunishmentEndDate(Punish.HSP_PUNISHTYPE_TODAYWORDS), detailed.GetPunishmentEndDate(Punish.HSP_PUNISHTYPE_PROFILEIMAGE)));
+            Sdk.InBuddhistEra(() => Assert.Equal((DateTime.MinValue, end), (detailed.GetPunishmentEndDate(Punish.HSP_PUNISHTYPE_TODAYWORDS), detailed.GetPunishmentEndDate(Punish.HSP_PUNISHTYPE_PROFILEIMAGE))));
         }
 
         [Fact]

@@ -49,7 +49,7 @@ namespace HSP.Tests
             Assert.Equal((200.0, 2, core.GetMemberNo()), (mine.GetScore(), mine.GetGrade(), mine.GetMemberNo()));
             Assert.Equal(new[] { Period.HSP_RANKINGPERIOD_DAILY, Period.HSP_RANKINGPERIOD_WEEKLY, Period.HSP_RANKINGPERIOD_MONTHLY, Period.HSP_RANKINGPERIOD_TOTAL },
                 ranking.GetPeriods());
-            Assert.True(ranking.GetResetDate(Period.HSP_RANKINGPERIOD_DAILY) > DateTime.UtcNow.AddMinutes(-1));
+            Sdk.InBuddhistEra(() => Assert.True(ranking.GetResetDate(Period.HSP_RANKINGPERIOD_DAILY) > DateTime.UtcNow.AddMinutes(-1)));
         }
 
         [Fact]

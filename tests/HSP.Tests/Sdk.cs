@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -48,6 +50,21 @@ namespace HSP.Tests
             T callback = DispatchProxy.Create<T, Answer>();
             answer = (Answer)(object)callback;
             return callback;
+        }
+
+        /// <summary>Runs the action while the current culture counts years in the Thai Buddhist calendar.</summary>
+        public static void InBuddhistEra(Action action)
+        {
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = before;
+            }
         }
     }
 
