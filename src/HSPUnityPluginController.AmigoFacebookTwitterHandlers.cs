@@ -163,35 +163,33 @@ public partial class HSPUnityPluginController : MonoBehaviour {
 
 				long memberNo = 0;
 				long opponentMemberNo = 0;
-				// This per-element int shadows nothing but forces the overall result to be named
-				// result2 below.
-				int result = 0;
+				int resultType = 0;
 				StringBuilder.GetLongValue(ref res, ref memberNo);
 				StringBuilder.GetLongValue(ref res, ref opponentMemberNo);
-				StringBuilder.GetIntValue(ref res, ref result);
+				StringBuilder.GetIntValue(ref res, ref resultType);
 
 				HSPAmigo.HSPAmigoRelationResult relationResult = new HSPAmigo.HSPAmigoRelationResult();
 				relationResult.MemberNo = memberNo;
 				relationResult.OpponentMemberNo = opponentMemberNo;
 				// Cast to the enum without validation, as with the relation code above.
-				relationResult.Result = (HSPAmigo.RelationResultType) result;
+				relationResult.Result = (HSPAmigo.RelationResultType) resultType;
 
 				relationResults.Add(relationResult);
 			}
 			
 			StringBuilder.GetIntValue (ref res, ref resultValue);
-			HSPResult result2 = new HSPResult (resultValue);
+			HSPResult result = new HSPResult (resultValue);
 
-			if (result2.IsSuccess ()) {
+			if (result.IsSuccess ()) {
 				
 				HSPLog.Debug ("Set followers success");
 			}
 			else {
 				
-				HSPLog.Debug (string.Format ("Failed to set followers. Err code : {0:x}", result2.GetCode ()));
+				HSPLog.Debug (string.Format ("Failed to set followers. Err code : {0:x}", result.GetCode ()));
 			}
 			
-			callback.OnReceive (relationResults, result2);
+			callback.OnReceive (relationResults, result);
 			HSPCallbackHandler.UnregisterCallback (callbackId);
 		}
 	}
@@ -216,32 +214,32 @@ public partial class HSPUnityPluginController : MonoBehaviour {
 				
 				long memberNo = 0;
 				long opponentMemberNo = 0;
-				int result = 0;
+				int resultType = 0;
 				StringBuilder.GetLongValue(ref res, ref memberNo);
 				StringBuilder.GetLongValue(ref res, ref opponentMemberNo);
-				StringBuilder.GetIntValue(ref res, ref result);
+				StringBuilder.GetIntValue(ref res, ref resultType);
 				
 				HSPAmigo.HSPAmigoRelationResult relationResult = new HSPAmigo.HSPAmigoRelationResult();
 				relationResult.MemberNo = memberNo;
 				relationResult.OpponentMemberNo = opponentMemberNo;
-				relationResult.Result = (HSPAmigo.RelationResultType) result;
+				relationResult.Result = (HSPAmigo.RelationResultType) resultType;
 				
 				relationResults.Add(relationResult);
 			}
 
 			StringBuilder.GetIntValue (ref res, ref resultValue);
-			HSPResult result2 = new HSPResult (resultValue);
+			HSPResult result = new HSPResult (resultValue);
 
-			if (result2.IsSuccess ()) {
+			if (result.IsSuccess ()) {
 				
 				HSPLog.Debug ("Dismiss followers success");
 			}
 			else {
 				
-				HSPLog.Debug (string.Format ("Failed to dismiss followers. Err code : {0:x}", result2.GetCode ()));
+				HSPLog.Debug (string.Format ("Failed to dismiss followers. Err code : {0:x}", result.GetCode ()));
 			}
 			
-			callback.OnReceive (relationResults, result2);
+			callback.OnReceive (relationResults, result);
 			HSPCallbackHandler.UnregisterCallback (callbackId);
 		}
 	}
@@ -296,10 +294,10 @@ public partial class HSPUnityPluginController : MonoBehaviour {
 
 			for(int i=0; i<size; i++) {
 
-				long memberNos = 0;
-				StringBuilder.GetLongValue(ref res, ref memberNos);
+				long memberNo = 0;
+				StringBuilder.GetLongValue(ref res, ref memberNo);
 
-				followingList.Add(memberNos);
+				followingList.Add(memberNo);
 			}
 
 			StringBuilder.GetIntValue (ref res, ref resultValue);
@@ -371,32 +369,32 @@ public partial class HSPUnityPluginController : MonoBehaviour {
 
 				long memberNo = 0;
 				long opponentMemberNo = 0;
-				int result = 0;
+				int resultType = 0;
 				StringBuilder.GetLongValue(ref res, ref memberNo);
 				StringBuilder.GetLongValue(ref res, ref opponentMemberNo);
-				StringBuilder.GetIntValue(ref res, ref result);
+				StringBuilder.GetIntValue(ref res, ref resultType);
 				
 				HSPAmigo.HSPAmigoRelationResult relationResult = new HSPAmigo.HSPAmigoRelationResult();
 				relationResult.MemberNo = memberNo;
 				relationResult.OpponentMemberNo = opponentMemberNo;
-				relationResult.Result = (HSPAmigo.RelationResultType) result;
+				relationResult.Result = (HSPAmigo.RelationResultType) resultType;
 				
 				relationResults.Add(relationResult);
 			}
 
 			StringBuilder.GetIntValue (ref res, ref resultValue);
-			HSPResult result2 = new HSPResult (resultValue);
+			HSPResult result = new HSPResult (resultValue);
 
-			if (result2.IsSuccess ()) {
+			if (result.IsSuccess ()) {
 				
 				HSPLog.Debug ("Block proposal mates success");
 			}
 			else {
 				
-				HSPLog.Debug (string.Format ("Failed to block proposal mates. Err code : {0:x}", result2.GetCode ()));
+				HSPLog.Debug (string.Format ("Failed to block proposal mates. Err code : {0:x}", result.GetCode ()));
 			}
 			
-			callback.OnReceive (relationResults, result2);
+			callback.OnReceive (relationResults, result);
 			HSPCallbackHandler.UnregisterCallback (callbackId);
 		}
 	}
@@ -420,32 +418,32 @@ public partial class HSPUnityPluginController : MonoBehaviour {
 				
 				long memberNo = 0;
 				long opponentMemberNo = 0;
-				int result = 0;
+				int resultType = 0;
 				StringBuilder.GetLongValue(ref res, ref memberNo);
 				StringBuilder.GetLongValue(ref res, ref opponentMemberNo);
-				StringBuilder.GetIntValue(ref res, ref result);
+				StringBuilder.GetIntValue(ref res, ref resultType);
 				
 				HSPAmigo.HSPAmigoRelationResult relationResult = new HSPAmigo.HSPAmigoRelationResult();
 				relationResult.MemberNo = memberNo;
 				relationResult.OpponentMemberNo = opponentMemberNo;
-				relationResult.Result = (HSPAmigo.RelationResultType) result;
+				relationResult.Result = (HSPAmigo.RelationResultType) resultType;
 				
 				relationResults.Add(relationResult);
 			}
 
 			StringBuilder.GetIntValue (ref res, ref resultValue);
-			HSPResult result2 = new HSPResult (resultValue);
+			HSPResult result = new HSPResult (resultValue);
 
-			if (result2.IsSuccess ()) {
+			if (result.IsSuccess ()) {
 				
 				HSPLog.Debug ("Cancel block mates success");
 			}
 			else {
 				
-				HSPLog.Debug (string.Format ("Failed to cancel block mates. Err code : {0:x}", result2.GetCode ()));
+				HSPLog.Debug (string.Format ("Failed to cancel block mates. Err code : {0:x}", result.GetCode ()));
 			}
 			
-			callback.OnReceive (relationResults, result2);
+			callback.OnReceive (relationResults, result);
 			HSPCallbackHandler.UnregisterCallback (callbackId);
 		}
 	}
@@ -803,10 +801,10 @@ public partial class HSPUnityPluginController : MonoBehaviour {
 			
 			for(int i=0; i<size; i++) {
 				
-				int profile = 0;
-				StringBuilder.GetIntValue(ref res, ref profile);
+				int facebookProfileNum = 0;
+				StringBuilder.GetIntValue(ref res, ref facebookProfileNum);
 				
-				HSPFacebookProfile facebookProfile = new HSPFacebookProfile(profile);
+				HSPFacebookProfile facebookProfile = new HSPFacebookProfile(facebookProfileNum);
 				
 				profiles.Add(facebookProfile);
 			}

@@ -202,8 +202,8 @@ public static void hsp_line_launchLine() { _activityClass.CallStatic("hsp_line_l
 public static void hsp_line_launchLineShop(string packageId) { _activityClass.CallStatic("hsp_line_launchLineShop",packageId); }
 public static bool hsp_line_sendTextMessage(string text) { return _activityClass.CallStatic<bool>("hsp_line_sendTextMessage",text); }
 /// <summary>
-/// The parameter is named text and is forwarded as it is. What it must contain for an image message
+/// The image path is forwarded as it is. What it must contain for an image message
 /// is decided on the Java side.
 /// </summary>
-public static bool hsp_line_sendImageMessage(string text) { return _activityClass.CallStatic<bool>("hsp_line_sendImageMessage",text); }
+public static bool hsp_line_sendImageMessage(string imagePath) { return _activityClass.CallStatic<bool>("hsp_line_sendImageMessage",imagePath); }
 }

@@ -447,34 +447,33 @@ public partial class HSPUnityPluginController : MonoBehaviour
 			long transNo = 0;
 			List<HSPItemDelivery.HSPItemInfo> itemInfos = new List<HSPItemDelivery.HSPItemInfo>();
 			int itemInfosSize = 0;
-			string targetRoleId = string.Empty;
+			string receipt = string.Empty;
 			// Item delivery is the one reply here that puts the result code right after the
 			// function id, before the transaction number and items. Reading it last, as elsewhere,
 			// would shift every field.
 			StringBuilder.GetIntValue(ref res, ref code);
 			StringBuilder.GetLongValue(ref res, ref transNo);
 			StringBuilder.GetIntValue(ref res, ref itemInfosSize);
-			// Each item uses five fields in this fixed order: id, count, delivery code, delivery
-			// message, count after delivery. A short item record misaligns all later items and the
-			// target role id.
+			// Each item uses five fields in this fixed order: id, sequence, quantity, store id,
+			// sent member number. A short item record misaligns all later items and the receipt.
 			for(int i = 0; i < itemInfosSize; i++) {
 				string itemId = string.Empty;
-				long num = 0;
-				int deliveryResultCode = 0;
-				string deliveryResultMsg = string.Empty;
-				long numAfterDelivery = 0;
+				long itemSequence = 0;
+				int quantity = 0;
+				string storeId = string.Empty;
+				long sentMemberNo = 0;
 				StringBuilder.GetStringValue(ref res, ref itemId);
-				StringBuilder.GetLongValue(ref res, ref num);
-				StringBuilder.GetIntValue(ref res, ref deliveryResultCode);
-				StringBuilder.GetStringValue(ref res, ref deliveryResultMsg);
-				StringBuilder.GetLongValue(ref res, ref numAfterDelivery);
+				StringBuilder.GetLongValue(ref res, ref itemSequence);
+				StringBuilder.GetIntValue(ref res, ref quantity);
+				StringBuilder.GetStringValue(ref res, ref storeId);
+				StringBuilder.GetLongValue(ref res, ref sentMemberNo);
 
-				HSPItemDelivery.HSPItemInfo itemInfo = new HSPItemDelivery.HSPItemInfo(itemId, num, deliveryResultCode, 
-						deliveryResultMsg, numAfterDelivery);
+				HSPItemDelivery.HSPItemInfo itemInfo = new HSPItemDelivery.HSPItemInfo(itemId, itemSequence, quantity, 
+						storeId, sentMemberNo);
 				itemInfos.Add(itemInfo);
 			}
-			// The target role id comes after the item list and is the last field of this message.
-			StringBuilder.GetStringValue(ref res, ref targetRoleId);
+			// The receipt comes after the item list and is the last field of this message.
+			StringBuilder.GetStringValue(ref res, ref receipt);
 			
 			HSPResult result = new HSPResult(code);
 			if (result.IsSuccess()) {
@@ -486,7 +485,7 @@ public partial class HSPUnityPluginController : MonoBehaviour
 				HSPLog.Debug(string.Format("Failed to request item delivery. Err code : {0:x}", result.GetCode()));
 			}
 			// Unlike most callbacks here, the result is the first argument of this one.
-			callback.OnRequestItemDelivery(result, transNo, itemInfos, targetRoleId);
+			callback.OnRequestItemDelivery(result, transNo, itemInfos, receipt);
 			HSPCallbackHandler.UnregisterCallback(functionIdHash);
 		}
 	}
@@ -553,19 +552,19 @@ public partial class HSPUnityPluginController : MonoBehaviour
 			int code = 0;
 			StringBuilder.GetIntValue(ref res, ref lineFriendsSize);
 			for (int i = 0; i < lineFriendsSize; i++) {
-				string userId = string.Empty;
-				// Each friend uses five fields: user id, display name, picture url, status
-				// message, member number. The order must match the sender.
-				StringBuilder.GetStringValue(ref res, ref userId);
 				string displayName = string.Empty;
+				// Each friend uses five fields: display name, mid, thumbnail photo url, photo
+				// url, member number. The order must match the sender.
 				StringBuilder.GetStringValue(ref res, ref displayName);
-				string pictureUrl = string.Empty;
-				StringBuilder.GetStringValue(ref res, ref pictureUrl);
-				string statusMsg = string.Empty;
-				StringBuilder.GetStringValue(ref res, ref statusMsg);
+				string mid = string.Empty;
+				StringBuilder.GetStringValue(ref res, ref mid);
+				string thumbnailPhotoUrl = string.Empty;
+				StringBuilder.GetStringValue(ref res, ref thumbnailPhotoUrl);
+				string photoUrl = string.Empty;
+				StringBuilder.GetStringValue(ref res, ref photoUrl);
 				long memberNo = 0;
 				StringBuilder.GetLongValue(ref res, ref memberNo);
-				HSPLine.HSPLineProfile lineFriend = new HSPLine.HSPLineProfile(userId, displayName, pictureUrl, statusMsg, memberNo);
+				HSPLine.HSPLineProfile lineFriend = new HSPLine.HSPLineProfile(displayName, mid, thumbnailPhotoUrl, photoUrl, memberNo);
 				lineFriends.Add(lineFriend);
 			}
 			// As with game mails, totalCount is read after the page of friends and can exceed
@@ -681,13 +680,13 @@ public partial class HSPUnityPluginController : MonoBehaviour
 	
 	public void hsp_message_addPacketReceiveListener_onPacketReceive (string res)
 	{
-		int sampleId = 0;
+		int gameNo = 0;
 		int packetType = 0;
 		long senderMemberNo = 0;
 		string base64Packet = string.Empty;
 		
 		// The packet fields are two ints, a long and the Base64 text, in that order.
-		StringBuilder.GetIntValue(ref res, ref sampleId);
+		StringBuilder.GetIntValue(ref res, ref gameNo);
 		StringBuilder.GetIntValue(ref res, ref packetType);
 		StringBuilder.GetLongValue(ref res, ref senderMemberNo);
 		StringBuilder.GetStringValue(ref res, ref base64Packet);
@@ -697,7 +696,7 @@ public partial class HSPUnityPluginController : MonoBehaviour
 		
 		foreach (HSPMessage.HSPReceivePacketListener listener in HSPEventListener.sReceivePacketListenerSet) {
 			// Every listener receives the same byte array instance.
-			listener.OnPacketReceive(sampleId, packetType, senderMemberNo, packet);
+			listener.OnPacketReceive(gameNo, packetType, senderMemberNo, packet);
 		}
 	}
 	

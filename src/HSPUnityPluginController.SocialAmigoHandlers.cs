@@ -735,8 +735,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
     }
 
     /// <summary>
-    /// The reply carries member numbers, although the local variable names mention a count. The
-    /// list holds getMatesCountNum longs.
+    /// The reply carries memberNoListLen member numbers.
     /// </summary>
     public void hsp_amigo_queryProposedMates_onReceive(string res)
     {
@@ -747,17 +746,17 @@ public partial class HSPUnityPluginController : MonoBehaviour {
         HSPAmigo.HSPAmigoMatesCB callback = HSPCallbackHandler.GetCallback(requestId) as HSPAmigo.HSPAmigoMatesCB;
         if (callback != null)
         {
-            //Int64[] getMatesCount
-            List<Int64> getMatesCount = new List<Int64>();
+            //Int64[] memberNoList
+            List<Int64> memberNoList = new List<Int64>();
             // The int length prefix for the list, not a value passed to the callback.
-            int getMatesCountNum = 0;
+            int memberNoListLen = 0;
 
-            StringBuilder.GetIntValue(ref res, ref getMatesCountNum);
-            for (int i = 0; i < getMatesCountNum; ++i)
+            StringBuilder.GetIntValue(ref res, ref memberNoListLen);
+            for (int i = 0; i < memberNoListLen; ++i)
             {
-                Int64 getMembers = 0;
-                StringBuilder.GetLongValue(ref res, ref getMembers);
-                getMatesCount.Add(getMembers);
+                Int64 memberNo = 0;
+                StringBuilder.GetLongValue(ref res, ref memberNo);
+                memberNoList.Add(memberNo);
             }
 
             // HSPResult result
@@ -769,7 +768,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             {
                 HSPLog.Debug("Query proposed mates success");
                 // This logs the length prefix, which is the number of member numbers read.
-                HSPLog.Debug(string.Format("Member no count : {0}", getMatesCountNum));
+                HSPLog.Debug(string.Format("Member no count : {0}", memberNoListLen));
             }
             else
             {
@@ -777,7 +776,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             }
 
             //result
-            callback.OnReceive(getMatesCount, result);
+            callback.OnReceive(memberNoList, result);
 
             //remove callback
             HSPCallbackHandler.UnregisterCallback(requestId);
@@ -834,16 +833,16 @@ public partial class HSPUnityPluginController : MonoBehaviour {
         HSPAmigo.HSPAmigoMatesCB callback = HSPCallbackHandler.GetCallback(requestId) as HSPAmigo.HSPAmigoMatesCB;
         if (callback != null)
         {
-            //Int64[] getMatesCount
-            List<Int64> getMatesCount = new List<Int64>();
-            int getMatesCountNum = 0;
+            //Int64[] memberNoList
+            List<Int64> memberNoList = new List<Int64>();
+            int memberNoListLen = 0;
 
-            StringBuilder.GetIntValue(ref res, ref getMatesCountNum);
-            for (int i = 0; i < getMatesCountNum; ++i)
+            StringBuilder.GetIntValue(ref res, ref memberNoListLen);
+            for (int i = 0; i < memberNoListLen; ++i)
             {
-                Int64 getMembers = 0;
-                StringBuilder.GetLongValue(ref res, ref getMembers);
-                getMatesCount.Add(getMembers);
+                Int64 memberNo = 0;
+                StringBuilder.GetLongValue(ref res, ref memberNo);
+                memberNoList.Add(memberNo);
             }
 
             // HSPResult result
@@ -854,7 +853,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             if (result.IsSuccess())
             {
                 HSPLog.Debug("Query amigo mates success");
-                HSPLog.Debug(string.Format("Member no count : {0}", getMatesCountNum));
+                HSPLog.Debug(string.Format("Member no count : {0}", memberNoListLen));
             }
             else
             {
@@ -862,7 +861,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             }
 
             //result
-            callback.OnReceive(getMatesCount, result);
+            callback.OnReceive(memberNoList, result);
 
             //remove callback
             HSPCallbackHandler.UnregisterCallback(requestId);
@@ -926,9 +925,9 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             StringBuilder.GetIntValue(ref res, ref getBlockingMembersNum);
             for (int i = 0; i < getBlockingMembersNum; ++i)
             {
-                Int64 getMembers = 0;
-                StringBuilder.GetLongValue(ref res, ref getMembers);
-                getBlockingMembers.Add(getMembers);
+                Int64 memberNo = 0;
+                StringBuilder.GetLongValue(ref res, ref memberNo);
+                getBlockingMembers.Add(memberNo);
             }
 
             // HSPResult result

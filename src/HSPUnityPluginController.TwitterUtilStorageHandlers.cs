@@ -168,7 +168,7 @@ public partial class HSPUnityPluginController : MonoBehaviour
     }
 
     /// <summary>
-    /// The message holds three length-prefixed blocks (IDs, user names, full names), then the
+    /// The message holds three length-prefixed blocks (IDs, user names, image URLs), then the
     /// result code. Each block has its own count.
     /// </summary>
     public void hsp_twitter_requestFriendInfos_onFriendInfosReceive(string res)
@@ -204,22 +204,22 @@ public partial class HSPUnityPluginController : MonoBehaviour
                 userNames.Add(userName);
             }
 
-            // Full names follow the user names directly, with their own count before them.
-            List<string> fullNames = new List<string>();
-            int fullNameCount = 0;
-            StringBuilder.GetIntValue(ref res, ref fullNameCount);
-            for (int i = 0; i < fullNameCount; i++)
+            // Image URLs follow the user names directly, with their own count before them.
+            List<string> imageUrls = new List<string>();
+            int imageUrlCount = 0;
+            StringBuilder.GetIntValue(ref res, ref imageUrlCount);
+            for (int i = 0; i < imageUrlCount; i++)
             {
-                string fullName = null;
-                StringBuilder.GetStringValue(ref res, ref fullName);
-                fullNames.Add(fullName);
+                string imageUrl = null;
+                StringBuilder.GetStringValue(ref res, ref imageUrl);
+                imageUrls.Add(imageUrl);
             }
 
             int hspResultInt = 0;
             StringBuilder.GetIntValue(ref res, ref hspResultInt);
             HSPResult hspResult = new HSPResult(hspResultInt);
 
-            callback.OnFriendInfosReceive(twitterIds, userNames, fullNames, hspResult);
+            callback.OnFriendInfosReceive(twitterIds, userNames, imageUrls, hspResult);
             HSPCallbackHandler.UnregisterCallback(callbackKey);
         }
     }
