@@ -18,7 +18,7 @@ public class EchoPoolManager : MonoBehaviour {
         // The pool is created before the loop because every instance is handed this same list.
         echoObjectPool = new EchoPoolList();
         GameObject tempGo;
-        EchoGameObject tobj;
+        EchoGameObject echoObject;
         for (int i=0; i< NumberOfPoolObjects;i++){
             tempGo = Instantiate(GameObjectPrefab) as GameObject;
             // Hidden from the Hierarchy and Inspector, so pooled copies do not clutter the editor
@@ -34,11 +34,11 @@ public class EchoPoolManager : MonoBehaviour {
             tempGo.renderer.sharedMaterial = GameObjectPrefab.renderer.sharedMaterial;
             // The prefab must carry an EchoGameObject component, or the calls below dereference
             // null.
-            tobj = tempGo.GetComponent<EchoGameObject>();
+            echoObject = tempGo.GetComponent<EchoGameObject>();
             // The pool is attached before the object's own init, so that init can already see the
             // pool it belongs to.
-            tobj.EchoPoolInit(echoObjectPool);
-            tobj.EchoPoolObjectInit();
+            echoObject.EchoPoolInit(echoObjectPool);
+            echoObject.EchoPoolObjectInit();
         }
     }
 }

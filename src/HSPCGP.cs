@@ -258,8 +258,7 @@ public class HSPCGP {
 			return null;
 		}
 		
-		HSPPromotionInfo info = new HSPPromotionInfo(promotionInfoNum);
-		return info;
+		return new HSPPromotionInfo(promotionInfoNum);
 	}
 	
 	public static bool LaunchPromotion() {
@@ -311,18 +310,17 @@ public class HSPCGP {
 		List<HSPPromotionItem> promotionItemList = new List<HSPPromotionItem>();
 		
 		// The shape type is sent as its int value (NORMAL=0, ENDING=1, FREECHARGE=2).
-		string obj = HSPUnityPluginController.hsp_cgp_getPromotionInfoWithShapeType((int)shapeType);
-		if(obj != null) {
+		string res = HSPUnityPluginController.hsp_cgp_getPromotionInfoWithShapeType((int)shapeType);
+		if(res != null) {
 			int count=0;
-			// Each StringBuilder.Get* call consumes a value from the front of obj through ref, so
+			// Each StringBuilder.Get* call consumes a value from the front of res through ref, so
 			// the reads must happen in the same order the plugin wrote them.
-			StringBuilder.GetIntValue(ref obj, ref count);
+			StringBuilder.GetIntValue(ref res, ref count);
 			for(int i=0;i<count;i++){
 				int promotionItemNum=0;
-				StringBuilder.GetIntValue(ref obj, ref promotionItemNum);
+				StringBuilder.GetIntValue(ref res, ref promotionItemNum);
 				// Every returned item owns a native handle, and the caller must Dispose each one.
-				HSPPromotionItem promotionItem =new HSPPromotionItem(promotionItemNum);
-				promotionItemList.Add(promotionItem);
+				promotionItemList.Add(new HSPPromotionItem(promotionItemNum));
 			}
 			
 			return promotionItemList;

@@ -61,7 +61,7 @@ public class HSPCoin : IDisposable
 		List<string> valueStrList = new List<string>();
 		List<string> keyIntList = new List<string>();
 		List<int> valueIntList = new List<int>();
-		List<string> keyLongLlist = new List<string>();
+		List<string> keyLongList = new List<string>();
 		List<long> valueLongList = new List<long>();
 		
 		
@@ -77,7 +77,7 @@ public class HSPCoin : IDisposable
 				valueIntList.Add((int)kvp.Value);
 			}
 			else if(string.Compare(kvp.Value.GetType().ToString(), "System.Int64") == 0){
-				keyLongLlist.Add(kvp.Key);
+				keyLongList.Add(kvp.Key);
 				valueLongList.Add((long)kvp.Value);
 			}
 		}
@@ -105,22 +105,22 @@ public class HSPCoin : IDisposable
 		
 		int[] valueIntArray = new int[valueIntList.Count];
 		sCnt = 0;
-		foreach(int str in valueIntList){
-			valueIntArray[sCnt] = str;
+		foreach(int value in valueIntList){
+			valueIntArray[sCnt] = value;
 			sCnt++;
 		}
 		
-		string[] keyLongArray = new string[keyLongLlist.Count];
+		string[] keyLongArray = new string[keyLongList.Count];
 		sCnt = 0;
-		foreach(string str in keyLongLlist){
+		foreach(string str in keyLongList){
 			keyLongArray[sCnt] = str;
 			sCnt++;
 		}
 		
 		long[] valueLongArray = new long[valueLongList.Count];
 		sCnt = 0;
-		foreach(long str in valueLongList){
-			valueLongArray[sCnt] = str;
+		foreach(long value in valueLongList){
+			valueLongArray[sCnt] = value;
 			sCnt++;
 		}
 		
@@ -142,34 +142,34 @@ public class HSPCoin : IDisposable
 	/// </summary>
 	public Dictionary<string,object> GetCoinDataMap(){
 		Dictionary<string,object> coinDataDictionary = new Dictionary<string, object>();
-		string obj = Util.GetSystemString(HSPUnityPluginController.hsp_coin_getCoinDataMap(coinNum));
+		string res = Util.GetSystemString(HSPUnityPluginController.hsp_coin_getCoinDataMap(coinNum));
 		
-		if(obj != null) {
+		if(res != null) {
 			int count=0;
-			StringBuilder.GetIntValue(ref obj, ref count);
+			StringBuilder.GetIntValue(ref res, ref count);
 			for(int i=0;i<count;i++){
 				string key = string.Empty;
 				string val = string.Empty;
-				StringBuilder.GetStringValue(ref obj, ref key);
-				StringBuilder.GetStringValue(ref obj, ref val);
+				StringBuilder.GetStringValue(ref res, ref key);
+				StringBuilder.GetStringValue(ref res, ref val);
 				coinDataDictionary.Add(key, val);
 			}
 			
-			StringBuilder.GetIntValue(ref obj, ref count);
+			StringBuilder.GetIntValue(ref res, ref count);
 			for(int i=0;i<count;i++){
 				string key = string.Empty;
 				int val = 0;
-				StringBuilder.GetStringValue(ref obj, ref key);
-				StringBuilder.GetIntValue(ref obj, ref val);
+				StringBuilder.GetStringValue(ref res, ref key);
+				StringBuilder.GetIntValue(ref res, ref val);
 				coinDataDictionary.Add(key, val);
 			}
 			
-			StringBuilder.GetIntValue(ref obj, ref count);
+			StringBuilder.GetIntValue(ref res, ref count);
 			for(int i=0;i<count;i++){
 				string key = string.Empty;
 				long val = 0;
-				StringBuilder.GetStringValue(ref obj, ref key);
-				StringBuilder.GetLongValue(ref obj, ref val);
+				StringBuilder.GetStringValue(ref res, ref key);
+				StringBuilder.GetLongValue(ref res, ref val);
 				coinDataDictionary.Add(key, val);
 			}
 		}

@@ -450,7 +450,7 @@ public class HSPCore {
         int key = HSPCallbackHandler.RegisterCallback(callback);
         // The enum travels as its position number, so reordering or inserting members of
         // HSPOAuthProviderType changes what the native side receives.
-        HSPUnityPluginController.hsp_core_login_oauthprovider((int)(HSPCore.HSPOAuthProviderType)oauthProviderType, key);
+        HSPUnityPluginController.hsp_core_login_oauthprovider((int)oauthProviderType, key);
     }
 
 

@@ -146,11 +146,11 @@ public class HSPDetailedProfile : IDisposable {
         // The native string must be exactly in the form yyyyMMddHHmmss, for example
         // "20240131235959"; anything else, including an empty string, makes ParseExact throw a
         // FormatException.
-        string dt = Util.GetSystemString(HSPUnityPluginController.hsp_detailedProfile_getPunishmentEndDate(this.detailedProfileNum, (int)type));
+        string endDateText = Util.GetSystemString(HSPUnityPluginController.hsp_detailedProfile_getPunishmentEndDate(this.detailedProfileNum, (int)type));
         // This default value is always replaced on the next line.
         DateTime endDate = new DateTime();
         // The invariant culture reads the year in the Gregorian calendar whatever the device's culture.
-        endDate = DateTime.ParseExact(dt, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
+        endDate = DateTime.ParseExact(endDateText, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
         return endDate;
     }
 

@@ -50,12 +50,12 @@ public class HSPKakao
 		Int32 methodCallId = HSPCallbackHandler.RegisterCallback (callback);
 
 		// Same copy to an array as in QueryHSPMemberNos, with the same null-list behaviour.
-		Int64[] objMemberNoList = new Int64[memberNos.Count];
+		Int64[] memberNoArray = new Int64[memberNos.Count];
 		int arrayIndex = 0;
 		foreach (Int64 memberNo in memberNos) {
-			objMemberNoList [arrayIndex] = memberNo;
+			memberNoArray [arrayIndex] = memberNo;
 			arrayIndex++;
 		}
-		HSPUnityPluginController.hsp_kakao_queryKakaoIds (objMemberNoList, methodCallId);
+		HSPUnityPluginController.hsp_kakao_queryKakaoIds (memberNoArray, methodCallId);
 	}
 }

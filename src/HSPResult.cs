@@ -40,9 +40,8 @@ public class HSPResult : System.IDisposable
 		// The plugin returns native text, which GetSystemString turns into a managed string. This
 		// call goes to the plugin every time; nothing is cached. Calling ToString after Dispose
 		// still passes the released handle.
-		string result = EVDANO.Hsp.Util.GetSystemString( HSPUnityPluginController.hsp_result_toString(resultNum) );
 		// Returns a fresh managed string, so it can be kept after this object is disposed.
-		return result;
+		return EVDANO.Hsp.Util.GetSystemString( HSPUnityPluginController.hsp_result_toString(resultNum) );
 	}
 	
 	/// <summary>
@@ -775,10 +774,9 @@ public class HSPResult : System.IDisposable
 		// GETRELEASEDGAMECLIENTLIST and CGP_LAUNCHING_FAILED. Use GetDomain to tell such codes
 		// apart. Codes can also be negative, as with HSP_RESULT_CODE_EXIST_SNO = -2130706430, so
 		// do not treat them as unsigned.
-		int result = HSPUnityPluginController.hsp_result_getCode(resultNum);
 		// Returned as read from the plugin with no mapping. A value matching no constant is passed
 		// through unchanged.
-		return result;
+		return HSPUnityPluginController.hsp_result_getCode(resultNum);
 	}
 	
 	/// <summary>
@@ -789,10 +787,9 @@ public class HSPResult : System.IDisposable
 		// Expected to match one of the HSPResultDomain strings, such as "PAYMENTSERVICE" or
 		// "CGPSERVICE". Comparisons against those constants are exact and case-sensitive with
 		// ordinary string equality.
-		string result = EVDANO.Hsp.Util.GetSystemString( HSPUnityPluginController.hsp_result_getDomain(resultNum) );
 		// Like ToString, this makes a fresh native read and conversion on each call. Keep the
 		// value in a local if it is needed more than once.
-		return result;
+		return EVDANO.Hsp.Util.GetSystemString( HSPUnityPluginController.hsp_result_getDomain(resultNum) );
 	}
 
 	/// <summary>
@@ -802,9 +799,8 @@ public class HSPResult : System.IDisposable
 	{
 		// Free-form detail text from the plugin. Show it or log it, but do not branch on it. The
 		// code and domain are the values meant for comparison.
-		string result = EVDANO.Hsp.Util.GetSystemString( HSPUnityPluginController.hsp_result_getDetail(resultNum) );
 		// Returns a managed copy, which can be used after Dispose.
-		return result;
+		return EVDANO.Hsp.Util.GetSystemString( HSPUnityPluginController.hsp_result_getDetail(resultNum) );
 	}
 
 	/// <summary>

@@ -11,7 +11,6 @@ public class HSPUiFactory {
       // null.
       return null;
     }
-    HSPUiUri uiUri = new HSPUiUri(uiUriNum);
-    return uiUri;
+    return new HSPUiUri(uiUriNum);
   }
 }

@@ -34,8 +34,7 @@ public class HSPUiLauncher {
   public HSPUiUri GetCurrentView() {
     // Always wraps whatever number comes back and never returns null, unlike
     // HSPUiFactory.GetUiUri.
-    HSPUiUri uiUri = new HSPUiUri( HSPUnityPluginController.hsp_uiLauncher_getCurrentView() );
-    return uiUri;
+    return new HSPUiUri( HSPUnityPluginController.hsp_uiLauncher_getCurrentView() );
   }
 
   public void CloseAllView() {
