@@ -2,6 +2,7 @@
 // each mail is in its sender's outgoing box and its receiver's incoming box until removed there.
 using System.Collections.Generic;
 using System.Linq;
+using Box = HSPGameMail.HSPGameMailBoxType;
 
 namespace com.hangame.hsp.unityPlugin
 {
@@ -26,7 +27,7 @@ namespace com.hangame.hsp.unityPlugin
         /// <summary>Whether the mail is in the signed-in member's box (HSPGameMailBoxType: 0 outgoing, 1 incoming).</summary>
         static bool GameMailInBox(GameMailItem mail, int box)
         {
-            return IsSignedIn() && (box == 0 || box == 1) && mail.InBox[box] && (box == 0 ? mail.Sender : mail.Receiver) == memberNo;
+            return IsSignedIn() && (box == (int)Box.HSP_GAMEMAIL_BOX_OUTGOING || box == (int)Box.HSP_GAMEMAIL_BOX_INCOMING) && mail.InBox[box] && (box == (int)Box.HSP_GAMEMAIL_BOX_OUTGOING ? mail.Sender : mail.Receiver) == memberNo;
         }
 
         /// <summary>The signed-in member's box, newest first, of that content type (-1: all).</summary>
@@ -39,11 +40,11 @@ namespace com.hangame.hsp.unityPlugin
         public static void hsp_gameMail_loadGameMails(int contentType, int targetMailBox, string baseDate, int pageNo, int pageSize, bool updateReadenTime, int handlerNum)
         {
             int result;
-            List<GameMailItem> box = MessageServed((targetMailBox == 0 || targetMailBox == 1) && pageNo > 0 && pageSize > 0, out result)
+            List<GameMailItem> box = MessageServed((targetMailBox == (int)Box.HSP_GAMEMAIL_BOX_OUTGOING || targetMailBox == (int)Box.HSP_GAMEMAIL_BOX_INCOMING) && pageNo > 0 && pageSize > 0, out result)
                 ? GameMailBox(targetMailBox, contentType).Where(m => string.CompareOrdinal(m.SentDate, baseDate) <= 0).ToList()
                 : new List<GameMailItem>();
             List<GameMailItem> page = box.Skip((pageNo - 1) * pageSize).Take(pageSize).ToList();
-            if (updateReadenTime && targetMailBox == 1)
+            if (updateReadenTime && targetMailBox == (int)Box.HSP_GAMEMAIL_BOX_INCOMING)
             {
                 page.ForEach(m => m.Read = true);
             }
@@ -52,7 +53,7 @@ namespace com.hangame.hsp.unityPlugin
 
         public static void hsp_gameMail_queryNewGameMailCount(int contentType, int handlerNum)
         {
-            Send("hsp_gameMail_queryNewGameMailCount_onGameMailCountReceive", handlerNum, GameMailBox(1, contentType).Count(m => !m.Read), SignedInResult());
+            Send("hsp_gameMail_queryNewGameMailCount_onGameMailCountReceive", handlerNum, GameMailBox((int)Box.HSP_GAMEMAIL_BOX_INCOMING, contentType).Count(m => !m.Read), SignedInResult());
         }
 
         public static void hsp_gameMail_sendGameMail(long receiverMemberNo, int contentType, string content, int handlerNum)
@@ -82,7 +83,7 @@ namespace com.hangame.hsp.unityPlugin
         {
             GameMailItem mail = Get<GameMailItem>(gameMailNum);
             int result;
-            if (MessageServed(mail != null && contentType >= 0 && (GameMailInBox(mail, 0) || GameMailInBox(mail, 1)), out result))
+            if (MessageServed(mail != null && contentType >= 0 && (GameMailInBox(mail, (int)Box.HSP_GAMEMAIL_BOX_OUTGOING) || GameMailInBox(mail, (int)Box.HSP_GAMEMAIL_BOX_INCOMING)), out result))
             {
                 mail.ContentType = contentType;
                 mail.Content = content;

@@ -29,7 +29,7 @@ namespace com.hangame.hsp.unityPlugin
         public static void hsp_line_launchLineShop(string packageId) { }
         public static bool hsp_line_sendTextMessage(string text) { return !string.IsNullOrEmpty(text); }
         /// <summary>The argument is the image file's path.</summary>
-        public static bool hsp_line_sendImageMessage(string text) { return File.Exists(text); }
+        public static bool hsp_line_sendImageMessage(string imagePath) { return File.Exists(imagePath); }
 
         public static void hsp_line_sendAppLinkMessageWithMid(string[] receiverMids, string text, string previewUrl,
             string subText, string altText, string linkText, string iLinkUri, string aLinkUri, int handlerNum)
@@ -40,8 +40,8 @@ namespace com.hangame.hsp.unityPlugin
         public static void hsp_line_sendAppLinkMessageWithMemberNo(long[] receiverMemberNos, string text, string previewUrl,
             string subText, string altText, string linkText, string iLinkUri, string aLinkUri, int handlerNum)
         {
-            int result = receiverMemberNos.Length > 0 ? Success() : Failure(Code.HSP_RESULT_CODE_INVALID_PARAMETER, "No receiver");
-            Send("hsp_line_sendAppLinkMessageWithMemberNo_onMessageSend", handlerNum, result);
+            Send("hsp_line_sendAppLinkMessageWithMemberNo_onMessageSend", handlerNum,
+                receiverMemberNos.Length > 0 ? Success() : Failure(Code.HSP_RESULT_CODE_INVALID_PARAMETER, "No receiver"));
         }
 
         /// <summary>The page of the friends from offset on (count at most), then the number of all friends.</summary>
@@ -74,8 +74,8 @@ namespace com.hangame.hsp.unityPlugin
 
         public static void hsp_line_requestMissionSticker(string packageId, int handlerNum)
         {
-            int result = string.IsNullOrEmpty(packageId) ? Failure(Code.HSP_RESULT_CODE_INVALID_PARAMETER, "No package id") : Success();
-            Send("hsp_line_requestMissionSticker_onMissionStickerRequest", handlerNum, result);
+            Send("hsp_line_requestMissionSticker_onMissionStickerRequest", handlerNum,
+                string.IsNullOrEmpty(packageId) ? Failure(Code.HSP_RESULT_CODE_INVALID_PARAMETER, "No package id") : Success());
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Code = HSPResult.HSPResultCode;
+using Period = HSPRanking.HSPRankingPeriod;
 
 namespace com.hangame.hsp.unityPlugin
 {
@@ -194,7 +195,7 @@ namespace com.hangame.hsp.unityPlugin
             {
                 return null;
             }
-            Add(ref periods, new object[] { 4, 0, 1, 2, 3 });
+            Add(ref periods, new object[] { 4, (int)Period.HSP_RANKINGPERIOD_DAILY, (int)Period.HSP_RANKINGPERIOD_WEEKLY, (int)Period.HSP_RANKINGPERIOD_MONTHLY, (int)Period.HSP_RANKINGPERIOD_TOTAL });
             return periods;
         }
 
