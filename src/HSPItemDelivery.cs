@@ -89,15 +89,15 @@ public class HSPItemDelivery
 
 		// The list is copied into an array for the native call, keeping its order. A null list
 		// throws before anything is sent, and an empty list sends an empty array.
-		Int64[] sIntemSequences = new Int64[itemSequences.Count];
+		Int64[] itemSequenceArray = new Int64[itemSequences.Count];
 		Int32 sIndex = 0;
 		foreach (Int64 currentSequence in itemSequences) {
-			sIntemSequences [sIndex] = currentSequence;
+			itemSequenceArray [sIndex] = currentSequence;
 			sIndex++;
 		}
 
 		// Unlike the other calls in these files, this one returns the native result directly and
 		// registers no callback.
-		return HSPUnityPluginController.hsp_itemDelivery_finishItemDelivery(transactionId, sIntemSequences);
+		return HSPUnityPluginController.hsp_itemDelivery_finishItemDelivery(transactionId, itemSequenceArray);
 	}
 }

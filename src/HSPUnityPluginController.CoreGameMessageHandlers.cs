@@ -80,11 +80,11 @@ public partial class HSPUnityPluginController : MonoBehaviour
 		HSPCore.HSPReMappingAndMemberNoCB callback = HSPCallbackHandler.GetCallback(functionIdHash) as HSPCore.HSPReMappingAndMemberNoCB;
 		
 		if (callback != null) {
-			long previosMemberNo = 0;
+			long previousMemberNo = 0;
 			int code = 0;
 			// This message carries the previous member number before the result code, unlike the
 			// plain mapping reply, so these two reads cannot swap.
-			StringBuilder.GetLongValue(ref res, ref previosMemberNo);
+			StringBuilder.GetLongValue(ref res, ref previousMemberNo);
 			StringBuilder.GetIntValue(ref res, ref code);
 
 			HSPResult result = new HSPResult(code);
@@ -92,11 +92,11 @@ public partial class HSPUnityPluginController : MonoBehaviour
 				HSPLog.Debug("Mapping to account success");
 				// The previous member number is logged only on success, but it is passed to the
 				// callback in both cases, as 0 if the field held nothing readable.
-				HSPLog.Debug(string.Format("Previous member no : {0}", previosMemberNo));
+				HSPLog.Debug(string.Format("Previous member no : {0}", previousMemberNo));
 			} else {
 				HSPLog.Debug(string.Format("Failed to map to account. Err code : {0:x}", result.GetCode()));
 			}
-			callback.OnIdpIDMap(result, previosMemberNo);
+			callback.OnIdpIDMap(result, previousMemberNo);
 			HSPCallbackHandler.UnregisterCallback(functionIdHash);
 		}
 	}

@@ -703,11 +703,11 @@ public partial class HSPUnityPluginController : MonoBehaviour {
         HSPAmigo.HSPAmigoMatesCountCB callback = HSPCallbackHandler.GetCallback(requestId) as HSPAmigo.HSPAmigoMatesCountCB;
         if (callback != null)
         {
-            // Int64 getMatesCount
-            Int64 getMatesCount = 0;
+            // Int64 matesCount
+            Int64 matesCount = 0;
             // The count is read as a long, so it is not limited to the int range used for list
             // lengths.
-            StringBuilder.GetLongValue(ref res, ref getMatesCount);
+            StringBuilder.GetLongValue(ref res, ref matesCount);
 
             // HSPResult result
             int resultErrorCode = 0;
@@ -717,7 +717,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             if (result.IsSuccess())
             {
                 HSPLog.Debug("Query proposed mates count success");
-                HSPLog.Debug(string.Format("Proposed mates count : {0}", getMatesCount));
+                HSPLog.Debug(string.Format("Proposed mates count : {0}", matesCount));
             }
             else
             {
@@ -727,7 +727,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             }
 
             //result
-            callback.OnReceive(getMatesCount, result);
+            callback.OnReceive(matesCount, result);
 
             //remove callback
             HSPCallbackHandler.UnregisterCallback(requestId);
@@ -795,9 +795,9 @@ public partial class HSPUnityPluginController : MonoBehaviour {
         HSPAmigo.HSPAmigoMatesCountCB callback = HSPCallbackHandler.GetCallback(requestId) as HSPAmigo.HSPAmigoMatesCountCB;
         if (callback != null)
         {
-            // Int64 getMatesCount
-            Int64 getMatesCount = 0;
-            StringBuilder.GetLongValue(ref res, ref getMatesCount);
+            // Int64 matesCount
+            Int64 matesCount = 0;
+            StringBuilder.GetLongValue(ref res, ref matesCount);
 
             // HSPResult result
             int resultErrorCode = 0;
@@ -807,7 +807,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             if (result.IsSuccess())
             {
                 HSPLog.Debug("Query amigo mates count success");
-                HSPLog.Debug(string.Format("Amigo mates count : {0}", getMatesCount));
+                HSPLog.Debug(string.Format("Amigo mates count : {0}", matesCount));
             }
             else
             {
@@ -815,7 +815,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             }
 
             //result
-            callback.OnReceive(getMatesCount, result);
+            callback.OnReceive(matesCount, result);
 
             //remove callback
             HSPCallbackHandler.UnregisterCallback(requestId);
@@ -880,9 +880,9 @@ public partial class HSPUnityPluginController : MonoBehaviour {
         HSPAmigo.HSPAmigoMatesCountCB callback = HSPCallbackHandler.GetCallback(requestId) as HSPAmigo.HSPAmigoMatesCountCB;
         if (callback != null)
         {
-            // Int64 getMatesCount
-            Int64 getMatesCount = 0;
-            StringBuilder.GetLongValue(ref res, ref getMatesCount);
+            // Int64 blockingMembersCount
+            Int64 blockingMembersCount = 0;
+            StringBuilder.GetLongValue(ref res, ref blockingMembersCount);
 
             // HSPResult result
             int resultErrorCode = 0;
@@ -892,7 +892,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             if (result.IsSuccess())
             {
                 HSPLog.Debug("Query amigo blocking members count success");
-                HSPLog.Debug(string.Format("Amigo blocking members count : {0}", getMatesCount));
+                HSPLog.Debug(string.Format("Amigo blocking members count : {0}", blockingMembersCount));
             }
             else
             {
@@ -900,7 +900,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             }
 
             //result
-            callback.OnReceive(getMatesCount, result);
+            callback.OnReceive(blockingMembersCount, result);
 
             //remove callback
             HSPCallbackHandler.UnregisterCallback(requestId);
@@ -918,16 +918,16 @@ public partial class HSPUnityPluginController : MonoBehaviour {
         HSPAmigo.HSPAmigoMatesCB callback = HSPCallbackHandler.GetCallback(requestId) as HSPAmigo.HSPAmigoMatesCB;
         if (callback != null)
         {
-            //Int64[] getBlockingMembers
-            List<Int64> getBlockingMembers = new List<Int64>();
-            int getBlockingMembersNum = 0;
+            //Int64[] blockingMembers
+            List<Int64> blockingMembers = new List<Int64>();
+            int blockingMembersNum = 0;
 
-            StringBuilder.GetIntValue(ref res, ref getBlockingMembersNum);
-            for (int i = 0; i < getBlockingMembersNum; ++i)
+            StringBuilder.GetIntValue(ref res, ref blockingMembersNum);
+            for (int i = 0; i < blockingMembersNum; ++i)
             {
                 Int64 memberNo = 0;
                 StringBuilder.GetLongValue(ref res, ref memberNo);
-                getBlockingMembers.Add(memberNo);
+                blockingMembers.Add(memberNo);
             }
 
             // HSPResult result
@@ -938,7 +938,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             if (result.IsSuccess())
             {
                 HSPLog.Debug("Query amigo blocking members success");
-                HSPLog.Debug(string.Format("Member no count : {0}", getBlockingMembersNum));
+                HSPLog.Debug(string.Format("Member no count : {0}", blockingMembersNum));
             }
             else
             {
@@ -946,7 +946,7 @@ public partial class HSPUnityPluginController : MonoBehaviour {
             }
 
             //result
-            callback.OnReceive(getBlockingMembers, result);
+            callback.OnReceive(blockingMembers, result);
 
             //remove callback
             HSPCallbackHandler.UnregisterCallback(requestId);
