@@ -3,7 +3,6 @@
 // before/after events of login, logout, reset and mapping.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 
 namespace com.hangame.hsp.unityPlugin
 {
@@ -181,7 +180,7 @@ namespace com.hangame.hsp.unityPlugin
         public static void hsp_core_requestServerUTC(int handlerNum)
         {
             Send("hsp_core_requestServerUTC_onServerUTCReceive", handlerNum,
-                DateTime.UtcNow.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture), SignedInResult());
+                NativeDate(DateTime.UtcNow), SignedInResult());
         }
 
         public static void hsp_core_requestChangeGuestMemberNo(int handlerNum)

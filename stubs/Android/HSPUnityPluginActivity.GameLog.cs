@@ -2,7 +2,6 @@
 // number asked for; the game the member signed in to (ProfilePlayedGame) was played first and last
 // at that member's first and last sign-in, any other game has no dates.
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 
 namespace com.hangame.hsp.unityPlugin
@@ -19,7 +18,7 @@ namespace com.hangame.hsp.unityPlugin
         public static void hsp_gameLog_loadGameLogs(int[] gameNos, long memberNo, int handlerNum)
         {
             List<string> dates = signIns.Where(s => s.Key == memberNo)
-                .Select(s => s.Value.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture)).ToList();
+                .Select(s => NativeDate(s.Value)).ToList();
             int played = ProfilePlayedGame(memberNo);
             List<int> nums = IsSignedIn() ? gameNos.Select(no => Issue(new GameLogItem
                 { GameNo = no, FirstPlayedDate = no == played ? dates.FirstOrDefault() : null,

@@ -3,7 +3,6 @@
 // the incoming-message listeners (a push only while push notifications are on).
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using Code = HSPResult.HSPResultCode;
 
@@ -41,7 +40,7 @@ namespace com.hangame.hsp.unityPlugin
         /// <summary>Now, in the form the date getters parse.</summary>
         static string MessageNow()
         {
-            return DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
+            return NativeDate(DateTime.Now);
         }
 
         static bool MessageToMe(MessageItem message)

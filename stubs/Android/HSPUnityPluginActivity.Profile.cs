@@ -4,7 +4,6 @@
 // point at such a record.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using Code = HSPResult.HSPResultCode;
 
@@ -59,11 +58,6 @@ namespace com.hangame.hsp.unityPlugin
         {
             List<T> items = IsSignedIn() ? memberNos.Select(item).ToList() : new List<T>();
             Send(handler, handlerNum, items.Count, items, SignedInResult());
-        }
-
-        static string ProfileDate(DateTime date)
-        {
-            return date.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
         }
 
         /// <summary>The member's last sign-in here, or null.</summary>
@@ -152,7 +146,7 @@ namespace com.hangame.hsp.unityPlugin
         public static string hsp_profile_getLastLoginDate(int profileNum)
         {
             DateTime? last = ProfileRead(profileNum, p => ProfileLastSignIn(p.MemberNo));
-            return last == null ? null : ProfileDate(last.Value);
+            return last == null ? null : NativeDate(last.Value);
         }
 
         public static string hsp_profile_getProfileImageURL(int profileNum, bool isThumbnail)
@@ -201,7 +195,7 @@ namespace com.hangame.hsp.unityPlugin
         /// <summary>An unpunished member's end date is the earliest date.</summary>
         public static string hsp_detailedProfile_getPunishmentEndDate(int detailedProfileNum, int type)
         {
-            return ProfileRead(detailedProfileNum, p => ProfileDate(ProfilePunishment(p, type).Value));
+            return ProfileRead(detailedProfileNum, p => NativeDate(ProfilePunishment(p, type).Value));
         }
 
         public static bool hsp_detailedProfile_isIdpIDExposed(int detailedProfileNum, int code)

@@ -5,7 +5,6 @@
 // its best one.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using Code = HSPResult.HSPResultCode;
 using Period = HSPRanking.HSPRankingPeriod;
@@ -184,7 +183,8 @@ namespace com.hangame.hsp.unityPlugin
 
         public static string hsp_ranking_getResetDate(int rankingNum, int rankingPeriod)
         {
-            return Get<RankingBoard>(rankingNum)?.Since.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
+            RankingBoard board = Get<RankingBoard>(rankingNum);
+            return board == null ? null : NativeDate(board.Since);
         }
 
         /// <summary>Every ranking has the four periods: a count, then the period numbers.</summary>

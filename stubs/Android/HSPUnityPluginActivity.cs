@@ -4,6 +4,7 @@
 // answer path and the result objects; one file per module beside it.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using com.unity3d.player;
 using StringBuilder = EVDANO.Hsp.Util.StringBuilder;
 using Code = HSPResult.HSPResultCode;
@@ -12,6 +13,12 @@ namespace com.hangame.hsp.unityPlugin
 {
     public static partial class HSPUnityPluginActivity
     {
+        /// <summary>A date as the plugin's date getters parse it: yyyyMMddHHmmss, with the Gregorian year.</summary>
+        static string NativeDate(DateTime date)
+        {
+            return date.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
+        }
+
         /// <summary>A result as the SDK issues it.</summary>
         class Result
         {
